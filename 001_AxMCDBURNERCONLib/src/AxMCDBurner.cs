@@ -55,6 +55,9 @@ namespace AxMCDBURNERCONLib
             // Registers AboutBox with the base class, so the host's about-box command opens the
             // control's own box.
             SetAboutBoxDelegate(new AboutBoxDelegate(AboutBox));
+            // Mono hosts no ActiveX (AxHost never creates the control nor calls AttachInterfaces): the managed
+            // stand-in (stubs/Burner) takes the control's place and reports its events to the multicaster.
+            if (Type.GetType("Mono.Runtime") != null) ocx = new MCDBURNERCONLib.MCDBurnerStandIn(eventMulticaster = new AxMCDBurnerEventMulticaster(this));
         }
         
         /// <summary>
@@ -1328,6 +1331,14 @@ namespace AxMCDBURNERCONLib
             }
             catch (Exception ) {
             }
+        }
+        
+        /// <summary>
+        /// On Mono AxHost.CreateHandle throws NotSupportedException; the stand-in needs no window.
+        /// </summary>
+        protected override void CreateHandle()
+        {
+            if (!(ocx is MCDBURNERCONLib.MCDBurnerStandIn)) base.CreateHandle();
         }
         
         /// <summary>

@@ -201,6 +201,7 @@ namespace EvdaDex.DriverPackLib
                 Add(newFileName, Path.Combine(driver.PathInFile, newFileName.Substring(rootPath.Length + 1)));
                 filesSizeProcessed += fileSize;
             }
+            filesSize = 0; // запись ssdrvinfo не учитывается в прогрессе (иначе больше 100%)
             driver.Info = info;
             return driver;
         }

@@ -21,7 +21,7 @@ namespace PritaTia.UpdateEngine.UpdateLauncher
 
             File.Delete(Path.Combine(Path.GetTempPath(), "setupUpd.msi"));
 
-            System.Diagnostics.Process.Start(Path.Combine(args[0], args[1]));
+            System.Diagnostics.Process.Start(Path.Combine(installDir, args[1]));
         }
     }
 }

@@ -198,6 +198,16 @@ namespace MCDBURNERCONLib
     }
 
     /// <summary>
+    /// The coclass interface: `new MCDBurner()` creates MCDBurnerClass.
+    /// </summary>
+    [ComImport,
+    Guid ("FCE89BE4-7915-4F87-8B9F-012C6A554DE4"),
+    CoClass (typeof(MCDBurnerClass))]
+    public interface MCDBurner : _DMCDBurner, _DMCDBurnerEvents_Event
+    {
+    }
+
+    /// <summary>
     /// Methods here have no managed body. The runtime forwards each one to the COM object created
     /// from this Guid.
     /// </summary>
@@ -208,6 +218,47 @@ namespace MCDBURNERCONLib
     TypeLibType (TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FLicensed | TypeLibTypeFlags.FControl)]
     public class MCDBurnerClass : _DMCDBurner, MCDBurner, _DMCDBurnerEvents_Event
     {
+        [DispId(1)] public virtual extern string AuthorizationKey { get; set; }
+        [DispId(2)] public virtual extern string AuthorizationName { get; set; }
+        [DispId(3)] public virtual extern int BlocksWritten { get; set; }
+        [DispId(4)] public virtual extern string BootImage { get; set; }
+        [DispId(5)] public virtual extern bool BurnProof { get; set; }
+        [DispId(6)] public virtual extern int CachePosition { get; set; }
+        [DispId(7)] public virtual extern int CacheSize { get; set; }
+        [DispId(8)] public virtual extern int DeviceBufferPosition { get; set; }
+        [DispId(9)] public virtual extern int DeviceBufferSize { get; set; }
+        [DispId(10)] public virtual extern short DeviceCount { get; set; }
+        [DispId(11)] public virtual extern short DeviceMaxReadSpeed { get; set; }
+        [DispId(12)] public virtual extern short DeviceMaxWriteSpeed { get; set; }
+        [DispId(13)] public virtual extern bool UDFBridge { get; set; }
+        [DispId(14)] public virtual extern short DiscIs { get; set; }
+        [DispId(15)] public virtual extern bool Erasable { get; set; }
+        [DispId(16)] public virtual extern int ErrorNumber { get; set; }
+        [DispId(17)] public virtual extern string ErrorString { get; set; }
+        [DispId(18)] public virtual extern bool FinalizeDisc { get; set; }
+        [DispId(19)] public virtual extern int FreeBlocksOnDisc { get; set; }
+        [DispId(20)] public virtual extern string ErrorStringW { get; set; }
+        [DispId(21)] public virtual extern int ImageSize { get; set; }
+        [DispId(22)] public virtual extern bool JolietFileSystem { get; set; }
+        [DispId(23)] public virtual extern string MCDBVersion { get; }
+        [DispId(24)] public virtual extern short MaxWriteSpeed { get; set; }
+        [DispId(25)] public virtual extern bool PerformOPC { get; set; }
+        [DispId(26)] public virtual extern bool PostGap { get; set; }
+        [DispId(27)] public virtual extern bool ReplaceFile { get; set; }
+        [DispId(28)] public virtual extern short SessionsOnDisc { get; set; }
+        [DispId(29)] public virtual extern int State { get; set; }
+        [DispId(30)] public virtual extern bool TestWrite { get; set; }
+        [DispId(31)] public virtual extern int TotalBlocksOnDisc { get; set; }
+        [DispId(32)] public virtual extern string VolumeID { get; set; }
+        [DispId(33)] public virtual extern short ReadSpeed { get; set; }
+        [DispId(34)] public virtual extern bool Writable { get; set; }
+        [DispId(35)] public virtual extern short WriteSpeed { get; set; }
+        /// <summary>
+        /// The indexed DeviceName property, read through its get_ method. Its DispId is not known from the tree.
+        /// </summary>
+        [DispId(64), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string get_DeviceName(short id);
         [DispId(36), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public virtual extern void AbortBurn();
         /// <summary>
@@ -300,6 +351,44 @@ namespace MCDBURNERCONLib
     InterfaceType (ComInterfaceType.InterfaceIsIDispatch)]
     public interface _DMCDBurner
     {
+        [DispId(1)] string AuthorizationKey { get; set; }
+        [DispId(2)] string AuthorizationName { get; set; }
+        [DispId(3)] int BlocksWritten { get; set; }
+        [DispId(4)] string BootImage { get; set; }
+        [DispId(5)] bool BurnProof { get; set; }
+        [DispId(6)] int CachePosition { get; set; }
+        [DispId(7)] int CacheSize { get; set; }
+        [DispId(8)] int DeviceBufferPosition { get; set; }
+        [DispId(9)] int DeviceBufferSize { get; set; }
+        [DispId(10)] short DeviceCount { get; set; }
+        [DispId(11)] short DeviceMaxReadSpeed { get; set; }
+        [DispId(12)] short DeviceMaxWriteSpeed { get; set; }
+        [DispId(13)] bool UDFBridge { get; set; }
+        [DispId(14)] short DiscIs { get; set; }
+        [DispId(15)] bool Erasable { get; set; }
+        [DispId(16)] int ErrorNumber { get; set; }
+        [DispId(17)] string ErrorString { get; set; }
+        [DispId(18)] bool FinalizeDisc { get; set; }
+        [DispId(19)] int FreeBlocksOnDisc { get; set; }
+        [DispId(20)] string ErrorStringW { get; set; }
+        [DispId(21)] int ImageSize { get; set; }
+        [DispId(22)] bool JolietFileSystem { get; set; }
+        [DispId(23)] string MCDBVersion { get; }
+        [DispId(24)] short MaxWriteSpeed { get; set; }
+        [DispId(25)] bool PerformOPC { get; set; }
+        [DispId(26)] bool PostGap { get; set; }
+        [DispId(27)] bool ReplaceFile { get; set; }
+        [DispId(28)] short SessionsOnDisc { get; set; }
+        [DispId(29)] int State { get; set; }
+        [DispId(30)] bool TestWrite { get; set; }
+        [DispId(31)] int TotalBlocksOnDisc { get; set; }
+        [DispId(32)] string VolumeID { get; set; }
+        [DispId(33)] short ReadSpeed { get; set; }
+        [DispId(34)] bool Writable { get; set; }
+        [DispId(35)] short WriteSpeed { get; set; }
+        [DispId(64), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_DeviceName(short id);
         [DispId(36), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         void AbortBurn();
         [DispId(37), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]

@@ -28,6 +28,15 @@ namespace MCDBURNERCONLib {
   }
   
   /// <summary>
+  /// Event interface of the coclass. It stays empty: _DMCDBurnerEvents_EventProvider adds and removes
+  /// handlers with plain add_/remove_ methods, and the wrapper gets its events through its own sink.
+  /// </summary>
+  [ComVisible(false)]
+  public interface _DMCDBurnerEvents_Event
+  {
+  }
+  
+  /// <summary>
   /// Handler delegates mirror each event method's signature; ComVisible(false) keeps them out of
   /// the exported type library.
   /// </summary>

@@ -95,9 +95,8 @@ namespace General
 
         private string GetDir(string path)
         {
-            // Keeps the trailing backslash, so "c:\drv\a.inf" gives "c:\drv\"; a path with no
-            // backslash makes Substring throw.
-            return path.Substring(0, path.LastIndexOf("\\"))  + "\\";
+            // Keeps the trailing separator, so "c:\drv\a.inf" gives "c:\drv\".
+            return path.Substring(0, path.LastIndexOf(Path.DirectorySeparatorChar))  + Path.DirectorySeparatorChar;
         }
 
         /// <summary>
@@ -278,10 +277,9 @@ namespace General
                     {
                         if (line.StartsWith("[" + m.Value.ToLower() + ".") || line == "[" + m.Value.ToLower() + "]")
                         {
-                            // ReadLine can return null right after a matching header at end of
-                            // text, which makes Trim throw here.
-                            line = sr.ReadLine().Trim();
-                            while (line == "" || line[0] != '[')
+                            line = sr.ReadLine();
+                            if (line != null) line = line.Trim();
+                            while (line != null && (line == "" || line[0] != '['))
                             {
                                 if (line != "" && line[0] != ';' && line.IndexOf("=") != -1)
                                 {
@@ -295,6 +293,7 @@ namespace General
                             // The header after the section is already in line, so the outer loop
                             // must not read another one.
                             contains = true;
+                            if (line == null) break;
                         }
                     }
                 }

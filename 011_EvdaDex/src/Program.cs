@@ -116,7 +116,7 @@ namespace EvdaDex
                     {
                         // Version and credential lookup may fail themselves; that is ignored so
                         // the report dialog still shows.
-                        reportForm.ApplicationVersion = VersionInfo.Load(VersionInfo.VersionType.Normal).CurrentVersion;
+                        reportForm.ApplicationVersion = VersionInfo.Load(VersionInfo.VersionType.ApplicationVersion).CurrentVersion;
                         if (RegistrationManager.Instance.Registered)
                         {
                             reportForm.Credentials = new PritaTia.ErrorLogging.ErrorLoggingUI.ErrorLoggingService.Credentials();

@@ -3,8 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
-using Settings;
-using SSpacker;
+using SettingsClass;
+using PritaTia.SSpacker;
 
 namespace EvdaDex
 {

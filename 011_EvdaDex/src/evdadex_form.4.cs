@@ -5,11 +5,11 @@ using System.Windows.Forms;
 using System.Drawing;
 using PritaTia.UpdateEngine.UpdaterUI;
 using PritaTia.UIlibrary;
-using PritaTia.DriverPack;
-using PritaTia.Extractor;
+using EvdaDex.DriverPackLib;
+using General;
 using PritaTia.SSpacker;
-using PritaTia.Database;
-using PritaTia.General;
+using Database;
+using General;
 using System.Security.Cryptography;
 using PritaTia.Authentication.AuthenticationUI;
 

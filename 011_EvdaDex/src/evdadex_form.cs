@@ -14,7 +14,7 @@ using project_class;
 using logfile_reader;
 using DatabaseOptions;
 using TraySilent;
-using SSpacker;
+using PritaTia.SSpacker;
 
 namespace EvdaDex
 {

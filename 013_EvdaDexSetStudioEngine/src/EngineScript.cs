@@ -514,6 +514,25 @@ namespace EvdaDex.SetStudioEngine
 
 		// method to load all sections 'as is' from the big file, later it doesn't matter whether the section
 		// was loaded from the script file or corresponding text file
+		//
+		// Script format: EngineScript.ssa is an SSpack archive with the text entry "enginescript"
+		// (Project.GenerateEngineScript writes it; this method and EngineItem.LoadSection read it).
+		// Lines end with "\r\n" and are trimmed; empty lines are dropped. "[Name]" starts the section
+		// Name (names are unique). In a section a "Key=Value" line is an attribute (keys ignore case),
+		// a line behind '#' is an action and any other line names a child section:
+		//   [EngineScript]  Language=en-US, Timeout=<seconds>|wait|skip, Interactive=, ShowReport=,
+		//                   Shutdown= (true/false); then the group sections, one a line
+		//   [<group>]       Notice=<text>; then the task sections, one a line
+		//   [<task>]        EstimatedTime=<seconds> (required), DescriptionTitle=, Description=,
+		//                   CanDisable=, TryAllActions=, InstallPath=, InstallerFileName=; then the
+		//                   actions, one a line behind '#': one XML element named after the kind of
+		//                   the action (copy, move, rename, delete, createFile, kill, runFile,
+		//                   runInstaller, executeExternalReg, executeInternalReg, setScreen, setVar,
+		//                   findFile, restart, extractSSP, trial, wait) with its attributes; line
+		//                   breaks in a value are written as &#13;&#10;, e.g.
+		//                   #<copy fileNameSrc="%InstallPath%\*.dll" fileNameDst="C:\Temp" recursive="true"/>
+		// %NAME% in action attributes is replaced when the action runs by the task variables
+		// (InstallPath, InstallerFileName, setVar and findFile results) and environment variables.
 		private void LoadSections(string fileName)
 		{
 			try

@@ -39,7 +39,6 @@ namespace EvdaDex.SetStudioEngine {
         private string arguments;
         private InactivityAction inactivityAction;
 
-        [NonSerialized]
         private bool killAfterAbort = true;
         /// <summary>
         /// A zero value turns that limit off.
@@ -138,7 +137,7 @@ namespace EvdaDex.SetStudioEngine {
                 string oldArguments = Arguments;
                 FileName = "msiexec.exe";
                 Arguments = "/i \"" + oldName + "\"";
-                if (Arguments != null) {
+                if (oldArguments != null) {
                     Arguments += " " + oldArguments;
                 }
             }

@@ -30,7 +30,6 @@ namespace EvdaDex.SetStudioEngine
 		[NonSerialized]
 		private bool canDisable;
 		
-		[NonSerialized]
 		private bool enabled = true; // by default it's enabled
 		
 		private TimeSpan estimatedTime;

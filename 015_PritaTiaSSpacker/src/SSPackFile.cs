@@ -73,15 +73,15 @@ namespace PritaTia.SSpacker
             /// <summary>
             /// Date and time of the last update of a file or directory ("file access" in Windows).
             /// </summary>
-            public DateTime LastAccessTime;
+            public OleDate LastAccessTime;
             /// <summary>
             /// Date and time of the last change of a file or directory ("file modified" in Windows).
             /// </summary>
-            public DateTime LastWriteTime;
+            public OleDate LastWriteTime;
             /// <summary>
             /// Date and time of the creation of a file or directory ("file created" in Windows).
             /// </summary>
-            public DateTime CreationTime;
+            public OleDate CreationTime;
             /// <summary>
             /// A value that indicates whether this file is compressed (this is file property, not <see cref="SSPackFile.Compress">SSPackFile.Compress</see>).
             /// </summary>
@@ -99,6 +99,16 @@ namespace PritaTia.SSpacker
             /// Private field that is used for editing purposes.
             /// </summary>
             public Int64 FilePosition;   // don't change, very important to compute
+        }
+
+        /// <summary>
+        /// A date held as the 8-byte OLE date of the header layout (Mono cannot marshal DateTime fields).
+        /// </summary>
+        public struct OleDate
+        {
+            double value;
+            public static implicit operator DateTime(OleDate date) { return DateTime.FromOADate(date.value); }
+            public static implicit operator OleDate(DateTime date) { return new OleDate { value = date.ToOADate() }; }
         }
 
         [StructLayout(LayoutKind.Sequential, Pack = 1)]
@@ -893,7 +903,7 @@ namespace PritaTia.SSpacker
         static SSpackFileHeader GetCurrentVersionHeader()
         {
             SSpackFileHeader sSpackFileHeader = new SSpackFileHeader();
-            sSpackFileHeader.MagicWord = "PritaTiaPck".ToCharArray();
+            sSpackFileHeader.MagicWord = "PritaTiaPck".PadRight(17, '\0').ToCharArray();
             sSpackFileHeader.VersionMajor = SSPackFile.SSpackerVersion.Major;
             sSpackFileHeader.VersionMinor = SSPackFile.SSpackerVersion.Minor;
             sSpackFileHeader.HeaderSize = Marshal.SizeOf(typeof(SSpackFileHeader));

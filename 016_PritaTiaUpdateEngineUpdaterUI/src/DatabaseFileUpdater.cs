@@ -41,8 +41,8 @@ namespace PritaTia.UpdateEngine.UpdaterUI
 							break;
 						}
 					}
-					VersionInfo appVersion = VersionInfo.Load(VersionInfo.VersionType.Application);
-					VersionInfo dbVersion = VersionInfo.Load(VersionInfo.VersionType.Database);
+					VersionInfo appVersion = VersionInfo.Load(VersionInfo.VersionType.ApplicationVersion);
+					VersionInfo dbVersion = VersionInfo.Load(VersionInfo.VersionType.DatabaseVersion);
 					string dbVerString = pack["Version"];
 					string AppMinimumCompatibleDatabaseVersion = pack["MinCompatibleAppVersion"];
 
