@@ -45,6 +45,7 @@ namespace EvdaDex.SetStudioEngineApplication {
             if ((bool)AppDomain.CurrentDomain.GetData("testing")) {
                 FormBorderStyle = FormBorderStyle.FixedToolWindow;
                 Location = new Point(500, 400);
+                new LogWindow().Show();
             }
             else {
                 Location = new Point(0, 0);
