@@ -1457,6 +1457,7 @@ namespace EvdaDex
 		/// </summary>
 		public void LoadArchive(string fileName)
 		{
+			loadArchiveDialog.FileName = fileName;
 			restoreRadio.Checked = true;
 			List<StandaloneBackupItem> backupItemsList = null;
 			standaloneItemsTree.Nodes.Clear();
@@ -2269,7 +2270,7 @@ namespace EvdaDex
 										}
 										else
 										{
-											itemExtractPath = Path.Combine(Path.GetFullPath(rootExtractPath), Path.GetFullPath(item.ExtractPath).TrimStart('\\').Replace(":", ""));
+											itemExtractPath = Path.Combine(Path.GetFullPath(rootExtractPath), Path.GetFullPath(item.ExtractPath).TrimStart(Path.DirectorySeparatorChar).Replace(":", ""));
 										}
 										if (!Directory.Exists(itemExtractPath))
 										{
@@ -2330,7 +2331,7 @@ namespace EvdaDex
 									}
 									else
 									{
-										string outputDirectory = Path.Combine(itemExtractPath, Path.GetDirectoryName(name).Substring(item.Id.ToString().Length).TrimStart('\\'));
+										string outputDirectory = Path.Combine(itemExtractPath, Path.GetDirectoryName(name).Substring(item.Id.ToString().Length).TrimStart(Path.DirectorySeparatorChar));
 										outputFile = Path.Combine(outputDirectory, Path.GetFileName(name));
 										if (!IsWithinDirectory(outputFile, itemExtractPath))
 										{

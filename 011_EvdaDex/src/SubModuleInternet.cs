@@ -2289,7 +2289,9 @@ namespace EvdaDex
             foreach (int zone in zones)
             {
                 listViewZones.Items[i].ImageIndex = i;
-                imageList.Images.Add(General.IconExtractor.ExtractIcon(settings.AppFolder + "\\ssicsrc.dll", General.IconSize.Large, zone - 1));
+                // Without the icon library (ssicsrc.dll) the zone is listed without its icon.
+                Icon icon = General.IconExtractor.ExtractIcon(settings.AppFolder + "\\ssicsrc.dll", General.IconSize.Large, zone - 1);
+                if (icon != null) imageList.Images.Add(icon);
                 i++;
             }
         }

@@ -50,7 +50,7 @@ namespace EvdaDex
         /// Field-by-field copy so that project lists never share Service instances with the
         /// database lists; edits made in table_CellClick would otherwise change the defaults too.
         /// </summary>
-        private Service GetCopy(Service s)
+        internal static Service GetCopy(Service s)
         {
             Service copy=new Service();
             copy.Critical = s.Critical;

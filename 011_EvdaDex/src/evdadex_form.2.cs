@@ -543,11 +543,14 @@ namespace EvdaDex
 
 
         /// <summary>
-        /// Handlers are attached with +=, so calling this more than once, for example on each load,
-        /// subscribes the build events again.
+        /// Called on each new or loaded project; the handlers are detached first so that they are
+        /// attached only once.
         /// </summary>
         private void InitBuildModule()
         {
+            build_module1.BeforeStartBuildProject -= this.build_module1_BeforeStart;
+            build_module1.AfterFinishBuildProject -= this.build_module1_AfterFinish;
+            build_module1.ChangeMediumBuildProject -= this.build_module1_ChangeMedium;
             build_module1.BeforeStartBuildProject += this.build_module1_BeforeStart;
             build_module1.AfterFinishBuildProject += this.build_module1_AfterFinish;
             build_module1.ChangeMediumBuildProject += this.build_module1_ChangeMedium;

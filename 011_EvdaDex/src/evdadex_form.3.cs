@@ -21,10 +21,10 @@ using Database;
 using System.Runtime.CompilerServices;
 using PritaTia.UpdateEngine.Updater;
 using PritaTia.UIlibrary;
-using PritaTia.ErrorLoggingUI;
+using PritaTia.ErrorLogging.ErrorLoggingUI;
 using EvdaDex.SSstringPacker;
 using PritaTia.Authentication.AuthenticationUI;
-using PritaTia.RssControl;
+using PritaTia.Rss.RssControl;
 
 namespace EvdaDex
 {
@@ -176,8 +176,10 @@ namespace EvdaDex
                     // the folder already exists.
                     Directory.CreateDirectory(settings.ProjectFolder + "\\" + project.Name + "\\Burn");
                     #endregion
-                    project.serviceData.servicesHome = database.serviceInfos.servicesHome;
-                    project.serviceData.servicesPro = database.serviceInfos.servicesPro;
+                    foreach (Service s in database.serviceInfos.servicesHome)
+                        project.serviceData.servicesHome.Add(SubModuleServices.GetCopy(s));
+                    foreach (Service s in database.serviceInfos.servicesPro)
+                        project.serviceData.servicesPro.Add(SubModuleServices.GetCopy(s));
                     selectedProjectName = projectsList.Selected;
 
 

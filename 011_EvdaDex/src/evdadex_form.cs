@@ -7,13 +7,10 @@ using System.Resources;
 using System.Threading;
 using System.Runtime.InteropServices;
 using PritaTia.UIlibrary;
-using PritaTia.RssLibrary;
 using PritaTia.Rss.RssControl;
 using SettingsClass;
 using project_class;
-using logfile_reader;
-using DatabaseOptions;
-using TraySilent;
+using Database;
 using PritaTia.SSpacker;
 
 namespace EvdaDex

@@ -1,0 +1,127 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Database;
+using EvdaDex;
+using project_class;
+using Xunit;
+
+public class WinConfigTests : IDisposable
+{
+    readonly string dir = Path.Combine(Path.GetTempPath(), "winconfig-" + Guid.NewGuid().ToString("N"));
+    readonly Form form = new Form();
+    readonly winconfig_module module = new winconfig_module();
+    readonly t_database database;
+
+    // The screen as the main window joins it: database and settings, a new project, then the button.
+    public WinConfigTests()
+    {
+        AppDomain.CurrentDomain.SetData("DataDirectory", AppDomain.CurrentDomain.BaseDirectory);
+        database = new t_database();
+        database.load();
+        module.database = database;
+        module.settings = new SettingsClass.Settings();
+        module.settings.ProjectFolder = dir;
+        module.Project = NewProject();
+        form.Controls.Add(module);
+        form.Show();
+        module.LoadModule();
+        module.Visible = true;
+    }
+
+    public void Dispose()
+    {
+        form.Dispose();
+        if (Directory.Exists(dir)) Directory.Delete(dir, true);
+    }
+
+    Project NewProject()
+    {
+        Project project = new Project();
+        project.Name = "Demo";
+        project.windowsInformation.ProductType = "PROF";
+        project.windowsInformation.ServicePack = "SP2";
+        project.serviceData.servicesHome.AddRange(database.serviceInfos.servicesHome);
+        project.serviceData.servicesPro.AddRange(database.serviceInfos.servicesPro);
+        return project;
+    }
+
+    static T Find<T>(Control control, string tag) where T : Control
+    {
+        if (control is T && (control.Tag as string) == tag) return (T)control;
+        foreach (Control c in control.Controls)
+        {
+            T found = Find<T>(c, tag);
+            if (found != null) return found;
+        }
+        return null;
+    }
+
+    string WinconfigReg()
+    {
+        string file = Path.Combine(dir, "winconfig.reg");
+        module.Project.configRegistryFile.SaveToFile(file);
+        return File.ReadAllText(file);
+    }
+
+    [Fact]
+    public void ACheckedOptionAndANumberEndInWinconfigReg()
+    {
+        Find<CheckBox>(module, "232").Checked = !Find<CheckBox>(module, "232").Checked;
+        Find<NumericUpDown>(module, "134").Value = 30;
+
+        Registry reg = database.configRegistry.FindByID("232");
+        string text = WinconfigReg();
+        Assert.Contains((Find<CheckBox>(module, "232").Checked ? reg.TrueReg : reg.FalseReg).TrimEnd(), text);
+        Assert.Contains("\"DaysToKeep\"=dword:0000001e", text);
+    }
+
+    [Fact]
+    public void PageStateComesBackAfterTheProjectIsLoadedAgain()
+    {
+        Find<CheckBox>(module, "232").Checked = !Find<CheckBox>(module, "232").Checked;
+        bool invitations = Find<CheckBox>(module, "232").Checked;
+        Find<ComboBox>(module, "S65").SelectedIndex = 3;
+        Find<TextBox>(module, "S20").Text = "http://localhost/";
+        module.SaveToProject();
+        module.Project.SaveToFile(Path.Combine(dir, "Demo.ssp"));
+
+        // As the main window's LoadProject: the registry file is rebuilt empty.
+        Project loaded = Project.LoadFromFile(Path.Combine(dir, "Demo.ssp"));
+        loaded.configRegistryFile = new Project.ConfigRegistryFile();
+        module.Project = loaded;
+        module.LoadFromProject();
+
+        Assert.Equal(invitations, Find<CheckBox>(module, "232").Checked);
+        Assert.Equal(3, Find<ComboBox>(module, "S65").SelectedIndex);
+        Assert.Equal("http://localhost/", Find<TextBox>(module, "S20").Text);
+        string text = WinconfigReg();
+        Assert.Contains("\"ScheduledInstallDay\"=dword:00000003", text);
+        Assert.Contains("\"http://localhost/\"", text);
+    }
+
+    [Fact]
+    public void ServicesDefaultsRestoreTheEditionsList()
+    {
+        int count = database.serviceInfos.servicesHome.Count;
+        Button defaults = (Button)module.Controls.Find("buttonDefaults", true)[0];
+        TabControl tabs = (TabControl)module.Controls[0];
+        foreach (TabPage tp in tabs.TabPages)
+            if (tp.Contains(defaults)) tabs.SelectedTab = tp;
+        defaults.PerformClick();
+
+        Assert.True(count > 0);
+        Assert.Equal(count, module.Project.serviceData.servicesHome.Count);
+        Assert.Equal(database.serviceInfos.servicesPro.Count, module.Project.serviceData.servicesPro.Count);
+    }
+
+    [Fact]
+    public void ARadioIsKeptUnderItsOwnTagNextToItsCheckbox()
+    {
+        Find<RadioButton>(module, "198b").Checked = true;
+        Find<CheckBox>(module, "198").Checked = !Find<CheckBox>(module, "198").Checked;
+
+        string text = WinconfigReg();
+        Assert.Contains(database.configRegistry.FindByID("198b").TrueReg.TrimEnd(), text);
+    }
+}
