@@ -29,7 +29,7 @@ namespace General
 
             // A negative index with no output arrays asks only for the icon count in the file.
             int num = ExtractIconEx(filename, -1, lpIconArrayL, lpIconArrayS, 0);
-            if (num < index)
+            if (num <= index)
                 return null;
 
             IntPtr[] p = new IntPtr[1];

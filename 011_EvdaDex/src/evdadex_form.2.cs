@@ -170,13 +170,13 @@ namespace EvdaDex
 
                 // The JPEG is also saved as Wallpaper.bmp. The Image is not disposed here, so the
                 // source file stays open until it is collected.
-                System.Drawing.Image img = System.Drawing.Image.FromFile(settings.ProjectFolder + @"\" + project.Name + @"\Burn\$OEM$\$$\Web\" + project.winConfigSettings.wallpaperName);
+                System.Drawing.Image img = System.Drawing.Image.FromFile(Path.GetFullPath(settings.ProjectFolder + @"\" + project.Name + @"\Burn\$OEM$\$$\Web\" + project.winConfigSettings.wallpaperName));
 
 
                 if (System.IO.File.Exists(settings.ProjectFolder + @"\" + project.Name + @"\Burn\$OEM$\$$\Web\Wallpaper\Wallpaper.bmp"))
                     System.IO.File.Delete(settings.ProjectFolder + @"\" + project.Name + @"\Burn\$OEM$\$$\Web\Wallpaper\Wallpaper.bmp");
 
-                img.Save(settings.ProjectFolder + @"\" + project.Name + @"\Burn\$OEM$\$$\Web\Wallpaper\Wallpaper.bmp", System.Drawing.Imaging.ImageFormat.Bmp);
+                img.Save(Path.GetFullPath(settings.ProjectFolder + @"\" + project.Name + @"\Burn\$OEM$\$$\Web\Wallpaper\Wallpaper.bmp"), System.Drawing.Imaging.ImageFormat.Bmp);
             }
             else
             {

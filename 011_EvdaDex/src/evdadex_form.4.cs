@@ -365,7 +365,7 @@ namespace EvdaDex
                         // Entry names are relative to the project folder under a top folder named
                         // after the export file, e.g. "...\Demo\a\b.txt" saved as "Pkg.ssx"
                         // becomes "Pkg\a\b.txt".
-                        fileName = Path.Combine(shortFileName, file.Remove(0, Path.Combine(settings.ProjectFolder, project.Name).Length + 1));
+                        fileName = Path.Combine(shortFileName, file.Remove(0, Path.Combine(settings.ProjectFolder, project.Name).Length + 1)).Replace(Path.DirectorySeparatorChar, '\\');
                         // Folders are also in the list; only real files change the byte counts.
                         if (File.Exists(file))
                             bytesCurrentFile = new System.IO.FileInfo(file).Length;
@@ -528,9 +528,9 @@ namespace EvdaDex
         //files
         public void OpenFile(String args)
         {
-            // The path is lowercased before checking extensions, so ".SSP" and ".ssp" are treated
+            // The extension is lowercased before it is compared, so ".SSP" and ".ssp" are treated
             // alike.
-            args = args.ToLower();
+            String extension = Path.GetExtension(args).ToLower();
             // Runs on the UI thread, since this method may be called from elsewhere, such as a
             // second app start passing a file.
             this.Invoke(new EventHandler(
@@ -543,17 +543,17 @@ namespace EvdaDex
 
                     if (IsFileValid(args) == true)
                     {
-                        if (Path.GetExtension(args) == ".ssp")
+                        if (extension == ".ssp")
                             OpenSSP(args);
-                        else if (Path.GetExtension(args) == ".ssx")
+                        else if (extension == ".ssx")
                             OpenSSX(args);
-                        else if (Path.GetExtension(args) == ".ssd")
+                        else if (extension == ".ssd")
                             OpenSSD(args);
-                        else if (Path.GetExtension(args) == ".ssb")
+                        else if (extension == ".ssb")
                             OpenSSB(args);
-                        else if (Path.GetExtension(args) == ".evdadex")
+                        else if (extension == ".evdadex")
                             OpenEVDADEX(args);
-                        else if (Path.GetExtension(args) == ".ssu")
+                        else if (extension == ".ssu")
                             OpenSSU(args);
                     }
                     else
@@ -579,14 +579,14 @@ namespace EvdaDex
 
         private static Boolean IsFileValid(String fileName)
         {
-            fileName = fileName.ToLower();
+            String extension = Path.GetExtension(fileName).ToLower();
             return File.Exists(fileName) == true &&
-                (Path.GetExtension(fileName) == ".ssp" ||
-                Path.GetExtension(fileName) == ".ssx" ||
-                Path.GetExtension(fileName) == ".ssd" ||
-                Path.GetExtension(fileName) == ".ssb" ||
-                Path.GetExtension(fileName) == ".ssu" ||
-                (Path.GetExtension(fileName) == ".evdadex" && RegistrationManager.Instance.Registered == false));
+                (extension == ".ssp" ||
+                extension == ".ssx" ||
+                extension == ".ssd" ||
+                extension == ".ssb" ||
+                extension == ".ssu" ||
+                (extension == ".evdadex" && RegistrationManager.Instance.Registered == false));
         }
 
         private void OpenSSP(String fileName)
@@ -597,7 +597,7 @@ namespace EvdaDex
             string projectName = Path.GetFileNameWithoutExtension(fileName);
             // Only the project file inside its own project folder under ProjectFolder is opened;
             // any other ".ssp" path is silently ignored.
-            if (Path.GetFullPath(fileName).ToLower() != Path.Combine(settings.ProjectFolder, projectName + "\\" + projectName + ".ssp").ToLower())
+            if (Path.GetFullPath(fileName).ToLower() != Path.GetFullPath(Path.Combine(settings.ProjectFolder, projectName + "\\" + projectName + ".ssp")).ToLower())
                 return;
 
             timerAutosave.Enabled = false;
