@@ -1,0 +1,158 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EvdaDex;
+using project_class;
+using PritaTia.UIlibrary;
+using Xunit;
+
+// The main window as Program.cs creates it, driven through its own menu items and handlers; a timer answers its dialogs.
+public class MainWindowTests : IDisposable
+{
+    const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+    readonly string dir = Path.Combine(Path.GetTempPath(), "mainwindow-" + Guid.NewGuid().ToString("N"));
+    readonly Timer responder = new Timer();
+    readonly evdadex_form form;
+    string name = "XP", password;
+
+    public MainWindowTests()
+    {
+        // The data folder as install-data.sh fills it.
+        Directory.CreateDirectory(Path.Combine(dir, "Database"));
+        File.Copy(Path.Combine(Path.GetDirectoryName(typeof(evdadex_form).Assembly.Location), "Database", "database.ssh"), Path.Combine(dir, "Database", "database.ssh"));
+        foreach (string type in new[] { "Application", "Database" })
+            File.WriteAllText(Path.Combine(dir, type + "VersionInfo.xml"), "<VersionInfo><CurrentVersion>1.0.0</CurrentVersion><RevisionHistory /><Type>" + type + "Version</Type></VersionInfo>");
+        AppDomain.CurrentDomain.SetData("DataDirectory", dir);
+        // A name dialog gets the test's name, a password dialog its password; every other dialog is accepted (Yes/OK).
+        responder.Interval = 50;
+        responder.Tick += delegate
+        {
+            foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible && !(f is ProgressForm)).ToArray())
+            {
+                if (dialog is ProjectNameForm)
+                    ((TextBox)typeof(ProjectNameForm).GetField("textName", Private).GetValue(dialog)).Text = name;
+                foreach (TextBox box in dialog is EnterPasswordDialog ? dialog.Controls.OfType<TextBox>() : new TextBox[0])
+                    box.Text = password;
+                (dialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes" || b.Text == "&Yes") ?? (IButtonControl)dialog.AcceptButton).PerformClick();
+            }
+        };
+        responder.Start();
+        form = new evdadex_form();
+        form.Show();
+        Application.DoEvents();
+    }
+
+    public void Dispose()
+    {
+        responder.Dispose();
+        form.Dispose();
+        Directory.Delete(dir, true);
+    }
+
+    T Get<T>(object o, string field) { return (T)o.GetType().GetField(field, Private).GetValue(o); }
+    void Call(string method, params object[] args) { typeof(evdadex_form).GetMethod(method, Private).Invoke(form, args); }
+    void Click(string item) { Get<ToolStripMenuItem>(form, item).PerformClick(); }
+    Project Project { get { return Get<Project>(form, "project"); } }
+    string Projects { get { return Path.Combine(dir, "Projects"); } }
+
+    void NewProject(string projectName)
+    {
+        name = projectName;
+        Click("newToolStripMenuItem");
+        Assert.Equal(projectName, Project.Name);
+    }
+
+    [Fact]
+    public void NewProjectSavedClosedAndOpenedAgain()
+    {
+        NewProject("XP");
+        Get<TextBox>(Get<windows_setup_module>(form, "windows_setup_module1"), "textName").Text = "Ann";
+        Click("closeToolStripMenuItem");
+        Assert.Null(Project);
+
+        // A second start hands the file over (OpenFile), the path keeping its capitals.
+        form.OpenFile(Path.Combine(Projects, "XP", "XP.ssp"));
+        Assert.Equal("XP", Project.Name);
+        Assert.Equal("Ann", Project.windowsSettings.FullName);
+        Assert.True(Get<Panel>(form, "panelProjects").Visible);
+    }
+
+    [Fact]
+    public void BuildFinalizeWritesTheDiscTreeUnderBurn()
+    {
+        NewProject("XP");
+        Get<SettingsClass.Settings>(form, "settings").AppFolder = Path.GetDirectoryName(typeof(evdadex_form).Assembly.Location);
+        // A Windows XP source as the Windows setup screen takes it.
+        string source = Path.Combine(dir, "cd");
+        Directory.CreateDirectory(Path.Combine(source, "i386"));
+        Directory.CreateDirectory(Path.Combine(source, "$OEM$", "$$", "Web"));
+        File.WriteAllText(Path.Combine(source, "i386", "txtsetup.sif"), "[SourceDisksFiles]\r\n");
+        File.WriteAllText(Path.Combine(source, windows_setup_module.LabelFile), "WXPFPP_EN");
+        new Bitmap(8, 8).Save(Path.Combine(source, "$OEM$", "$$", "Web", "Bliss.jpg"), ImageFormat.Jpeg);
+        windows_setup_module setup = Get<windows_setup_module>(form, "windows_setup_module1");
+        Assert.True(setup.LoadSource(source));
+        Get<TextBox>(setup, "textKey").Text = "AAAAA-BBBBB-CCCCC-DDDDD-EEEEE";
+        // Opened again: the build handlers stay attached once.
+        Click("closeToolStripMenuItem");
+        form.OpenFile(Path.Combine(Projects, "XP", "XP.ssp"));
+
+        BuildModule build = Get<BuildModule>(form, "build_module1");
+        CancelEventHandler beforeStart = (CancelEventHandler)typeof(BuildModule).GetField("BeforeStartBuildProject", Private).GetValue(build);
+        Assert.Single(beforeStart.GetInvocationList());
+        CancelEventArgs args = new CancelEventArgs();
+        beforeStart(build, args);
+
+        Assert.False(args.Cancel);
+        string burn = Path.Combine(Projects, "XP", "Burn"), data = Path.Combine(burn, "$OEM$", "$Progs", "PritaTia", "EvdaDex", "ProjectData");
+        Assert.Contains("ProductKey=TRIAL-TRIAL-TRIAL-TRIAL-TRIAL", File.ReadAllText(Path.Combine(burn, "i386", "WINNT.SIF")));
+        foreach (string file in new[] { "tweaks.reg", "winconfig.reg", "EngineScript.ssa", "EvdaDexSetStudioEngineApplication.exe", "EvdaDexSetStudioEngine.dll" })
+            Assert.True(File.Exists(Path.Combine(data, file)), file);
+        Assert.Equal("XP", Project.LoadFromFile(Path.Combine(burn, "project.ssp")).Name);
+    }
+
+    [Theory]
+    [InlineData(null)]
+    [InlineData("secret")]
+    public void ExportedProjectImportedUnderNewName(string pass)
+    {
+        NewProject("XP");
+        File.WriteAllText(Path.Combine(Projects, "XP", "Burn", "note.txt"), "kept");
+        Get<SettingsClass.Settings>(form, "settings").PasswordProtectExportedProjects = pass != null;
+        password = pass;
+        Get<SaveFileDialog>(form, "exportProjectDialog").InitialDirectory = dir;
+        Click("exportStripMenuItem");
+        Click("closeToolStripMenuItem");
+        using (PritaTia.SSpacker.SSPackFile pack = new PritaTia.SSpacker.SSPackFile(Path.Combine(dir, "XP.ssx")))
+            Assert.Equal(pass != null, pack.Files.Any(file => file.Encrypted));
+
+        name = "Copy";
+        form.OpenFile(Path.Combine(dir, "XP.ssx"));
+        Assert.Equal("Copy", Project.Name);
+        Assert.Equal(new[] { "Copy.ssp" }, Directory.GetFiles(Path.Combine(Projects, "Copy")).Select(Path.GetFileName));
+        Assert.Equal("kept", File.ReadAllText(Path.Combine(Projects, "Copy", "Burn", "note.txt")));
+    }
+
+    [Fact]
+    public void ProjectRenamedAndDeleted()
+    {
+        NewProject("XP");
+        Click("closeToolStripMenuItem");
+        Call("pictureSideButtonProjects_Click", null, EventArgs.Empty);
+        ListView list = (ListView)Get<ProjectsList>(form, "projectsList").Controls[0];
+        list.Items[0].Selected = true;
+        name = "Home";
+        Get<Button>(form, "buttonRename").PerformClick();
+        Assert.Equal("Home", Project.LoadFromFile(Path.Combine(Projects, "Home", "Home.ssp")).Name);
+        Assert.False(Directory.Exists(Path.Combine(Projects, "XP")));
+
+        list.Items[0].Selected = true;
+        Get<Button>(form, "buttonDelete").PerformClick();
+        Assert.Empty(Directory.GetDirectories(Projects));
+        Assert.Equal(0, list.Items.Count);
+    }
+}
