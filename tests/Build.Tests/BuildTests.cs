@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
-using DiscUtils.Iso9660;
 using EvdaDex;
 using project_class;
 using Xunit;
@@ -30,29 +29,6 @@ public class BuildTests : IDisposable
     public void Dispose() { form.Dispose(); Directory.Delete(dir, true); }
 
     void Start() { ((Button)module.Controls["buttonStart"]).PerformClick(); }
-
-    [Fact]
-    public void BuildWritesBootableIsoOfTheDiscTreeFinalizeLeaves()
-    {
-        // Stands in for the main window's Finalize: the unattended tree under BurnSourceDir.
-        module.BeforeStartBuildProject += delegate
-        {
-            Project project = new Project();
-            project.winntsif.SetItemValue("UnattendMode", "FullUnattended");
-            project.winntsif.ToFile(dir + @"\Demo\Burn\i386\WINNT.SIF");
-        };
-        Start();
-
-        Assert.Equal(1, finished);
-        using (FileStream iso = File.OpenRead(Path.Combine(dir, "demo.iso")))
-        {
-            CDReader reader = new CDReader(iso, true);
-            using (StreamReader sif = new StreamReader(reader.OpenFile(@"\i386\WINNT.SIF", FileMode.Open)))
-                Assert.Equal(File.ReadAllText(dir + @"\Demo\Burn\i386\WINNT.SIF"), sif.ReadToEnd());
-            Assert.Equal("DEMO_XP", reader.VolumeLabel);
-            Assert.True(reader.HasBootImage);
-        }
-    }
 
     [Fact]
     public void BuildCancelledBeforeStartWritesNothing()

@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DiscUtils.Iso9660;
 using EvdaDex;
 using project_class;
 using PritaTia.UIlibrary;
@@ -83,7 +84,7 @@ public class MainWindowTests : IDisposable
     }
 
     [Fact]
-    public void BuildFinalizeWritesTheDiscTreeUnderBurn()
+    public void BuildOnTheBuildScreenWritesTheDiscTreeAndItsIso()
     {
         NewProject("XP");
         Get<SettingsClass.Settings>(form, "settings").AppFolder = Path.GetDirectoryName(typeof(evdadex_form).Assembly.Location);
@@ -102,12 +103,20 @@ public class MainWindowTests : IDisposable
         form.OpenFile(Path.Combine(Projects, "XP", "XP.ssp"));
 
         BuildModule build = Get<BuildModule>(form, "build_module1");
-        CancelEventHandler beforeStart = (CancelEventHandler)typeof(BuildModule).GetField("BeforeStartBuildProject", Private).GetValue(build);
-        Assert.Single(beforeStart.GetInvocationList());
-        CancelEventArgs args = new CancelEventArgs();
-        beforeStart(build, args);
+        Assert.Single(((CancelEventHandler)typeof(BuildModule).GetField("BeforeStartBuildProject", Private).GetValue(build)).GetInvocationList());
+        // Started on the Build screen: Finalize writes the tree, then the screen writes its bootable ISO.
+        File.WriteAllBytes(Path.Combine(dir, "boot.bin"), new byte[2048]);
+        build.Properties = new Project.BuildProperties { VolumeLabel = "XP_DISC", BootImage = Path.Combine(dir, "boot.bin"), IsoFile = Path.Combine(dir, "xp.iso") };
+        Call("pictureButtonBuild_Click", null, EventArgs.Empty);
+        ((Button)build.Controls["buttonStart"]).PerformClick();
 
-        Assert.False(args.Cancel);
+        using (FileStream iso = File.OpenRead(Path.Combine(dir, "xp.iso")))
+        {
+            CDReader reader = new CDReader(iso, true);
+            Assert.True(reader.FileExists(@"\i386\WINNT.SIF"));
+            Assert.Equal("XP_DISC", reader.VolumeLabel);
+            Assert.True(reader.HasBootImage);
+        }
         string burn = Path.Combine(Projects, "XP", "Burn"), data = Path.Combine(burn, "$OEM$", "$Progs", "PritaTia", "EvdaDex", "ProjectData");
         Assert.Contains("ProductKey=TRIAL-TRIAL-TRIAL-TRIAL-TRIAL", File.ReadAllText(Path.Combine(burn, "i386", "WINNT.SIF")));
         foreach (string file in new[] { "tweaks.reg", "winconfig.reg", "EngineScript.ssa", "EvdaDexSetStudioEngineApplication.exe", "EvdaDexSetStudioEngine.dll" })
