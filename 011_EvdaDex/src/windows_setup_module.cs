@@ -84,17 +84,18 @@ namespace EvdaDex
         }
 
         /// <summary>
-        /// Copies a Windows CD or folder (with i386\txtsetup.sif) into Burn and identifies it.
+        /// Copies a Windows CD or folder (with i386\txtsetup.sif, in any letter case) into Burn and identifies it.
         /// </summary>
         public bool LoadSource(string source)
         {
-            if (!File.Exists(Path.Combine(source, @"i386\txtsetup.sif")))
+            string i386 = Array.Find(Directory.GetDirectories(source), d => Path.GetFileName(d).ToLower() == "i386");
+            if (i386 == null || Array.Find(Directory.GetFiles(i386), f => Path.GetFileName(f).ToLower() == "txtsetup.sif") == null)
             {
                 MessageBox.Show(LocalizationManager.GetString("mWin_NoWindowsSource"), LocalizationManager.GetString("GeneralErrorTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
             Cursor = Cursors.WaitCursor;
-            Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(source, Burn(), true);
+            Copy(source, Burn(), false);
             // A drive root has no label file: the volume label is kept in one.
             if (source.Length <= 3 && !File.Exists(Path.Combine(source, LabelFile)))
                 File.WriteAllText(Burn() + LabelFile, new DriveInfo(source).VolumeLabel);
@@ -103,6 +104,20 @@ namespace EvdaDex
                 return true;
             MessageBox.Show(LocalizationManager.GetString("mWin_UnknownEdition"), LocalizationManager.GetString("GeneralErrorTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             return false;
+        }
+
+        // Windows names are not case-sensitive: i386 and what it holds are copied in lower case, as the
+        // program writes them (a CD has I386\TXTSETUP.SIF); other names are kept.
+        private static void Copy(string source, string target, bool lowerCase)
+        {
+            Directory.CreateDirectory(target);
+            foreach (string file in Directory.GetFiles(source))
+                File.Copy(file, Path.Combine(target, lowerCase ? Path.GetFileName(file).ToLower() : Path.GetFileName(file)), true);
+            foreach (string folder in Directory.GetDirectories(source))
+            {
+                bool lower = lowerCase || Path.GetFileName(folder).ToLower() == "i386";
+                Copy(folder, Path.Combine(target, lower ? Path.GetFileName(folder).ToLower() : Path.GetFileName(folder)), lower);
+            }
         }
 
         // The label in Burn through the catalog gives language, edition and service pack.

@@ -37,7 +37,7 @@ public class ModulesTests : IDisposable
     [Fact]
     public void WindowsSourceIsIdentifiedAndTurnsTheOtherModulesOn()
     {
-        Make(@"cd\i386\txtsetup.sif", "[SourceDisksFiles]\r\n");
+        Make(@"cd\I386\TXTSETUP.SIF", "[SourceDisksFiles]\r\n");
         Make(@"cd\" + windows_setup_module.LabelFile, "WX2PFPP_EN\r\n");
         windows_setup_module module = new windows_setup_module { project = project, database = database, settings = settings };
         bool activated = false;
