@@ -9,7 +9,6 @@ using EvdaDex.DriverPackLib;
 using General;
 using PritaTia.SSpacker;
 using Database;
-using General;
 using System.Security.Cryptography;
 using PritaTia.Authentication.AuthenticationUI;
 

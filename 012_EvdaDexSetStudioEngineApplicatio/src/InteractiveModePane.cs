@@ -52,7 +52,7 @@ namespace EvdaDex.SetStudioEngineApplication {
 
         public void SpacePressed() {
             Task task = runningTask;
-            if (task != null && suspendedTask == null && !script.IsBusy) {
+            if (task != null && suspendedTask == null) {
                 task.SuspendTask();
                 statusLabel.Text = "The task will pause after its current action.";
             }

@@ -139,7 +139,9 @@ namespace EvdaDex.SetStudioEngineApplication {
             // If Run throws, Exit is skipped and RunWorkerCompleted sees the error.
             script.Run();
 
-            Application.Exit();
+            // Exit on the UI thread: Mono's Application.Exit disposes the forms on the calling thread,
+            // racing the UI thread's own close of them (a double free in libgdiplus).
+            this.Invoke(new MethodInvoker(Application.Exit));
         }
 
         /* Show group info with activate it and make it finished after.

@@ -3,11 +3,11 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using EvdaDex;
-using project_class;
 using SettingsClass;
 using Xunit;
 
-// The projects list and dialogs as the main window's handlers use them (evdadex_form*.cs).
+// The projects list and dialogs as the main window's handlers use them (evdadex_form*.cs); a new project, its
+// rename and delete through those handlers are in MainWindow.Tests (ProjectRenamedAndDeleted).
 public class DialogsTests : IDisposable
 {
     readonly string dir = Path.Combine(Path.GetTempPath(), "dialogs-" + Guid.NewGuid().ToString("N"));
@@ -26,59 +26,6 @@ public class DialogsTests : IDisposable
     {
         form.Shown += delegate { try { act(); } finally { if (form.DialogResult == DialogResult.None) form.DialogResult = DialogResult.Abort; } };
         return show();
-    }
-
-    static DialogResult EnterName(ProjectNameForm dialog, string name)
-    {
-        return Drive(dialog, () => dialog.ShowDialog(), () =>
-        {
-            Field<TextBox>(dialog, typeof(ProjectNameForm), "textName").Text = name;
-            Field<Button>(dialog, typeof(ProjectNameForm), "buttonOK").PerformClick();
-        });
-    }
-
-    static string Names(ProjectsList list)
-    {
-        ListView view = (ListView)list.Controls[0];
-        string names = "";
-        foreach (ListViewItem item in view.Items)
-            names += item.Text + ";";
-        return names;
-    }
-
-    [Fact]
-    public void NewRenamedAndDeletedProjectIsSeenInTheList()
-    {
-        ProjectsList projectsList = new ProjectsList();
-        // newToolStripMenuItem_Click
-        NewProjectDialog npd = new NewProjectDialog();
-        npd.ProjectsPath = dir;
-        Assert.Equal(DialogResult.OK, EnterName(npd, "XP"));
-        Project project = new Project();
-        project.Name = npd.ProjectName;
-        Directory.CreateDirectory(dir + "\\" + project.Name + "\\Burn");
-        project.SaveToFile(Path.Combine(dir, project.Name + "\\" + project.Name + ".ssp"));
-        projectsList.UpdateList(dir);
-        Assert.Equal("XP;", Names(projectsList));
-
-        // buttonRename_Click
-        RenameProjectDialog dialog = new RenameProjectDialog();
-        dialog.Settings = new Settings { ProjectFolder = dir };
-        dialog.ProjectName = dialog.OldName = "XP";
-        Assert.Equal(DialogResult.OK, EnterName(dialog, "Home"));
-        Directory.Move(Path.Combine(dir, "XP"), Path.Combine(dir, dialog.ProjectName));
-        File.Move(Path.Combine(Path.Combine(dir, dialog.ProjectName), "XP.ssp"), Path.Combine(Path.Combine(dir, dialog.ProjectName), dialog.ProjectName + ".ssp"));
-        projectsList.UpdateList(dir);
-        Assert.Equal("Home;", Names(projectsList));
-
-        // RemoveProject, then buttonDelete_Click; the list is on screen (has a window) when picked from.
-        ListView view = (ListView)projectsList.Controls[0];
-        IntPtr handle = view.Handle;
-        view.Items[0].Selected = true;
-        File.Delete(Path.Combine(dir, projectsList.Selected + "\\" + projectsList.Selected + ".ssp"));
-        Directory.Delete(Path.Combine(dir, projectsList.Selected), true);
-        projectsList.UpdateList(dir);
-        Assert.Equal(0, projectsList.Count);
     }
 
     [Fact]

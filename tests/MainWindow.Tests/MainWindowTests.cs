@@ -98,6 +98,9 @@ public class MainWindowTests : IDisposable
         windows_setup_module setup = Get<windows_setup_module>(form, "windows_setup_module1");
         Assert.True(setup.LoadSource(source));
         Get<TextBox>(setup, "textKey").Text = "AAAAA-BBBBB-CCCCC-DDDDD-EEEEE";
+        Directory.CreateDirectory(Path.Combine(dir, "pnp"));
+        File.WriteAllText(Path.Combine(dir, "pnp", "net.inf"), "[Version]\r\nClass=Net\r\n[Manufacturer]\r\nIntel = Intel\r\n[Intel]\r\nPRO = E100, PCI\\VEN_8086\r\n");
+        Get<drivers_module>(form, "drivers_module1").AddPnpDriver(Path.Combine(dir, "pnp"));
         // Opened again: the build handlers stay attached once.
         Click("closeToolStripMenuItem");
         form.OpenFile(Path.Combine(Projects, "XP", "XP.ssp"));
@@ -118,7 +121,9 @@ public class MainWindowTests : IDisposable
             Assert.True(reader.HasBootImage);
         }
         string burn = Path.Combine(Projects, "XP", "Burn"), data = Path.Combine(burn, "$OEM$", "$Progs", "PritaTia", "EvdaDex", "ProjectData");
-        Assert.Contains("ProductKey=TRIAL-TRIAL-TRIAL-TRIAL-TRIAL", File.ReadAllText(Path.Combine(burn, "i386", "WINNT.SIF")));
+        string sif = File.ReadAllText(Path.Combine(burn, "i386", "WINNT.SIF"));
+        Assert.Contains("ProductKey=TRIAL-TRIAL-TRIAL-TRIAL-TRIAL", sif);
+        Assert.Contains("OemPnPDriversPath=\"D\\" + Project.infDrivers.drivers[0].GetFolderName() + "\"", sif);
         foreach (string file in new[] { "tweaks.reg", "winconfig.reg", "EngineScript.ssa", "EvdaDexSetStudioEngineApplication.exe", "EvdaDexSetStudioEngine.dll" })
             Assert.True(File.Exists(Path.Combine(data, file)), file);
         Assert.Equal("XP", Project.LoadFromFile(Path.Combine(burn, "project.ssp")).Name);

@@ -104,6 +104,9 @@ public class WinConfigTests : IDisposable
     public void ServicesDefaultsRestoreTheEditionsList()
     {
         int count = database.serviceInfos.servicesHome.Count;
+        string startUp = ((Service)database.serviceInfos.servicesPro[0]).StartUp;
+        module.Project.serviceData.servicesHome.RemoveAt(0);
+        ((Service)module.Project.serviceData.servicesPro[0]).StartUp = "changed";
         Button defaults = (Button)module.Controls.Find("buttonDefaults", true)[0];
         TabControl tabs = (TabControl)module.Controls[0];
         foreach (TabPage tp in tabs.TabPages)
@@ -113,6 +116,7 @@ public class WinConfigTests : IDisposable
         Assert.True(count > 0);
         Assert.Equal(count, module.Project.serviceData.servicesHome.Count);
         Assert.Equal(database.serviceInfos.servicesPro.Count, module.Project.serviceData.servicesPro.Count);
+        Assert.Equal(startUp, ((Service)module.Project.serviceData.servicesPro[0]).StartUp);
     }
 
     [Fact]
