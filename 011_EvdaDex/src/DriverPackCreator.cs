@@ -115,12 +115,13 @@ namespace EvdaDex
             extractFolderDialog.Description = "Select the folder to extract the driver to..";
 
             tabPage.Text = "DriverPack Creator";
+            tabPage.Size = new Size(595, 519);
             tabPage.Controls.AddRange(new Control[] { newButton, openButton, fileLabel, infoGroupBox, driversGroupBox });
             tabControl.TabPages.Add(tabPage);
             tabControl.Dock = DockStyle.Fill;
+            Size = new Size(603, 545);
             Controls.Add(tabControl);
             Font = new Font("Tahoma", 8.25F);
-            Size = new Size(603, 545);
             EnableEditing(false);
         }
 

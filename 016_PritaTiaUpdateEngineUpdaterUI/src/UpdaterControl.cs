@@ -45,6 +45,7 @@ namespace PritaTia.UpdateEngine.UpdaterUI
 			historyTextBox.Multiline = true;
 			historyTextBox.ReadOnly = true;
 			historyTextBox.ScrollBars = ScrollBars.Vertical;
+			Size = new System.Drawing.Size(576, 422);
 			Controls.AddRange(new Control[] { installedLabel, availableLabel, checkButton, updateApplicationButton, updateDatabaseButton, historyTextBox });
 		}
 
