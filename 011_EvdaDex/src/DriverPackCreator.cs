@@ -57,7 +57,7 @@ namespace EvdaDex
             fileLabel.AutoEllipsis = true;
             fileLabel.Text = "No driver pack is open.";
 
-            infoGroupBox.SetBounds(8, 38, 572, 158);
+            infoGroupBox.SetBounds(8, 38, 572, 168);
             infoGroupBox.Anchor = topWide;
             infoGroupBox.Text = "Driver pack";
             int y = 18;
@@ -81,10 +81,10 @@ namespace EvdaDex
             saveInfoButton.Click += new EventHandler(saveInfoButton_Click);
             infoGroupBox.Controls.Add(saveInfoButton);
 
-            driversGroupBox.SetBounds(8, 202, 572, 300);
+            driversGroupBox.SetBounds(8, 212, 572, 290);
             driversGroupBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             driversGroupBox.Text = "Drivers";
-            driversListView.SetBounds(8, 18, 556, 244);
+            driversListView.SetBounds(8, 18, 556, 234);
             driversListView.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             driversListView.View = View.Details;
             driversListView.FullRowSelect = true;
@@ -92,13 +92,13 @@ namespace EvdaDex
             driversListView.Columns.Add("Name", 260);
             driversListView.Columns.Add("INF file", 160);
             driversListView.Columns.Add("Size", 100);
-            addDriverButton.SetBounds(8, 268, 110, 23);
+            addDriverButton.SetBounds(8, 258, 110, 23);
             addDriverButton.Text = "Add driver...";
             addDriverButton.Click += new EventHandler(addDriverButton_Click);
-            extractDriverButton.SetBounds(124, 268, 110, 23);
+            extractDriverButton.SetBounds(124, 258, 110, 23);
             extractDriverButton.Text = "Extract...";
             extractDriverButton.Click += new EventHandler(extractDriverButton_Click);
-            removeDriverButton.SetBounds(240, 268, 110, 23);
+            removeDriverButton.SetBounds(240, 258, 110, 23);
             removeDriverButton.Text = "Remove";
             removeDriverButton.Click += new EventHandler(removeDriverButton_Click);
             foreach (Button button in new Button[] { addDriverButton, extractDriverButton, removeDriverButton })
