@@ -120,17 +120,27 @@ namespace EvdaDex.SetStudioEngineApplication {
                                 string reportViewerShortCutStarup = Path.Combine(Shell.GetSpecialFolderPath("AllUsersStartup"), "EvdaDex Engine Report Viewer.lnk");
                                 Shell.CreateShortCut(Path.Combine(Application.StartupPath, "EvdaDexEngineReportViewer.exe"), reportViewerShortCutStarup);
 
-                                FileSecurity fs = File.GetAccessControl(reportViewerShortCutStarup);
-                                fs.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier("S-1-1-0"),
-                                                                            FileSystemRights.FullControl, AccessControlType.Allow));
-                                File.SetAccessControl(reportViewerShortCutStarup, fs);
+                                try {
+                                    FileSecurity fs = File.GetAccessControl(reportViewerShortCutStarup);
+                                    fs.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier("S-1-1-0"),
+                                                                                FileSystemRights.FullControl, AccessControlType.Allow));
+                                    File.SetAccessControl(reportViewerShortCutStarup, fs);
+                                }
+                                catch (PlatformNotSupportedException) {
+                                    Log.WriteLine(string.Format(LocalizationManager.GetString("MainForm.AccessRulesNotApplied"), reportViewerShortCutStarup), LogTypes.Warning);
+                                }
                             }
 
-                            DirectorySecurity ds = Directory.GetAccessControl(Path.Combine(new string[] { EngineScript.AppFilesPath }));
-                            ds.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier("S-1-1-0"),
-                                                                        FileSystemRights.FullControl, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit, PropagationFlags.None,
-                                                                        AccessControlType.Allow));
-                            Directory.SetAccessControl(Path.Combine(new string[] { EngineScript.AppFilesPath }), ds);
+                            try {
+                                DirectorySecurity ds = Directory.GetAccessControl(Path.Combine(new string[] { EngineScript.AppFilesPath }));
+                                ds.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier("S-1-1-0"),
+                                                                            FileSystemRights.FullControl, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit, PropagationFlags.None,
+                                                                            AccessControlType.Allow));
+                                Directory.SetAccessControl(Path.Combine(new string[] { EngineScript.AppFilesPath }), ds);
+                            }
+                            catch (PlatformNotSupportedException) {
+                                Log.WriteLine(string.Format(LocalizationManager.GetString("MainForm.AccessRulesNotApplied"), EngineScript.AppFilesPath), LogTypes.Warning);
+                            }
 
                             if (script.Shutdown)
                                 shutdownMethod = ExitWindows.ShutdownMethod.ShutdowForce;
@@ -152,7 +162,7 @@ namespace EvdaDex.SetStudioEngineApplication {
 
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             if (e.Error != null)
-                throw e.Error;
+                Application.OnThreadException(e.Error);
         }
 
         private void SetCulture(System.Globalization.CultureInfo ci) {

@@ -1,3 +1,4 @@
+using EvdaDex.SetStudioEngine.Logging;
 using PritaTia.ErrorLogging.ErrorLoggingUI;
 using System;
 using System.Windows.Forms;
@@ -33,6 +34,7 @@ namespace EvdaDex.SetStudioEngineApplication
         {
             try
             {
+                Log.FlushBufferedLogs();
                 using (GlobalErrorForm gef = new GlobalErrorForm(ex, "engine"))
                 {
                     gef.ShowDialog();

@@ -183,9 +183,9 @@ namespace EvdaDex.SetStudioEngineApplication {
         void backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
 
-            // The exception is rethrown on the UI thread.
+            // The exception goes to the program's error handler; under Mono a rethrow here is lost.
             if (e.Error != null)
-                throw e.Error;
+                Application.OnThreadException(e.Error);
         }
 
         #endregion

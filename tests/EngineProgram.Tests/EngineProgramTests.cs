@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using EvdaDex.SSstringPacker;
 using Xunit;
@@ -93,6 +94,37 @@ namespace EngineProgram.Tests
                 lines.Add(node.Text);
                 Collect(node.Nodes, lines);
             }
+        }
+    }
+
+    // A script with an unknown action: the load's error reaches Application.ThreadException, where Program.Main
+    // joins the engine's error form, instead of leaving the engine on "Please wait...".
+    public class EngineScriptErrorTests : IDisposable
+    {
+        public void Dispose()
+        {
+            foreach (string file in new[] { "EngineScript.ssa", "EngineScript.sse", "EngineScript.log" })
+                File.Delete(Path.Combine(EngineRun.Bin, file));
+        }
+
+        [Fact]
+        public void UnknownActionReachesTheErrorHandler()
+        {
+            using (SSstringPackFile pack = new SSstringPackFile(Path.Combine(EngineRun.Bin, "EngineScript.ssa")))
+                pack.AddText(string.Join("\r\n", "[EngineScript]", "Timeout=skip", "G", "[G]", "T", "[T]", "EstimatedTime=1", "#<frobnicate/>"), "enginescript");
+            AppDomain.CurrentDomain.SetData("testing", true);
+            Exception error = null;
+            ThreadExceptionEventHandler handler = (s, e) => error = e.Exception;
+            Application.ThreadException += handler;
+            using (Form engine = new EvdaDex.SetStudioEngineApplication.MainForm())
+            {
+                engine.Show();
+                for (DateTime end = DateTime.Now.AddSeconds(30); error == null && DateTime.Now < end; Thread.Sleep(10))
+                    Application.DoEvents();
+            }
+            Application.ThreadException -= handler;
+            Assert.NotNull(error);
+            Assert.Contains("frobnicate", error.ToString());
         }
     }
 }
