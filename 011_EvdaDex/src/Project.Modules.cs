@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Text;
 
 namespace project_class
@@ -7,8 +9,8 @@ namespace project_class
     public partial class Project
     {
         public WindowsSettings windowsSettings = new WindowsSettings();
-        // Hotfixes chosen in the service pack module, by file name.
-        public List<string> hotfixes = new List<string>();
+        // Hotfixes chosen in the service pack module, each with the file given for it.
+        public List<Hotfix> hotfixes = new List<Hotfix>();
         // Applications and restarts (FileName null) in install order.
         public List<Application> applications = new List<Application>();
 
@@ -34,6 +36,24 @@ namespace project_class
         }
 
         /// <summary>
+        /// The chosen hotfixes in the catalog's install order (Id): a task each, whose actions are
+        /// the catalog's action lines run on its file in %SystemDrive%\Installs\Hotfixes.
+        /// </summary>
+        private void AddHotfixTasks(StringBuilder groups, StringBuilder sections)
+        {
+            if (hotfixes.Count == 0)
+                return;
+            Hotfix[] chosen = hotfixes.OrderBy(h => h.Id).ToArray();
+            string[] names = new string[chosen.Length];
+            for (int i = 0; i < names.Length; i++)
+                names[i] = "Hotfix " + (i + 1);
+            AddTask(groups, sections, "Hotfixes", names);
+            for (int i = 0; i < names.Length; i++)
+                AddSection(sections, names[i], "EstimatedTime=30\r\nCanDisable=true\r\nDescriptionTitle=" + chosen[i].Name
+                    + "\r\nInstallPath=%SystemDrive%\\Installs\\Hotfixes\r\nInstallerFileName=" + Path.GetFileName(chosen[i].FileName), chosen[i].Actions.Replace("\r\n", "\n").Split('\n'));
+        }
+
+        /// <summary>
         /// The setup answers of the Windows setup module; Reflect writes them into winntsif, which
         /// is rebuilt from the template on every load.
         /// </summary>
@@ -53,6 +73,17 @@ namespace project_class
             public string Name, FileName, Hash, Actions, Icon;
             public int Type;
             public long Size;
+        }
+
+        /// <summary>
+        /// A hotfix recognised in the catalog: FileName is the file given for it, which the build
+        /// copies to $OEM$\$1\Installs\Hotfixes.
+        /// </summary>
+        [Serializable]
+        public class Hotfix
+        {
+            public string Name, FileName, Actions;
+            public int Id;
         }
     }
 }

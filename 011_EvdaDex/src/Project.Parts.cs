@@ -163,7 +163,8 @@ namespace project_class
         {
             public int wallpaperIndex, screensaverIndex, cookiesSettings = 2;
             public string wallpaperName, themeReg;
-            public Color backgroundColor;
+            // The Display page's default, for which nothing is written until another colour is picked.
+            public Color backgroundColor = Color.FromArgb(0, 78, 152);
             public bool colorInitialized;
 
             public void AppendThemeToFile(string fileName)

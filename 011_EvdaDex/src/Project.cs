@@ -210,6 +210,7 @@ namespace project_class
                         Action("extractSSP", "fileNameSrc", @"%SystemDrive%\Installs\Backup\" + item.Id + @"\*", "fileNameDst", item.ExtractPath, "recursive", "true"));
             }
 
+            AddHotfixTasks(groups, sections);
             AddApplicationTasks(groups, sections);
 
             if (File.Exists(fileName))

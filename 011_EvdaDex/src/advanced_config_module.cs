@@ -129,7 +129,7 @@ namespace EvdaDex
         public List<string> GetProblems()
         {
             List<string> problems = new List<string>();
-            if (project.oemInformation.generateOEM && (project.oemInformation.Manufacturer ?? "").Trim() == "")
+            if (checkOem.Checked && textManufacturer.Text.Trim() == "")
                 problems.Add(LocalizationManager.GetString("mAdv_NoManufacturer"));
             return problems;
         }

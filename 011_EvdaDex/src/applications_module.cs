@@ -30,7 +30,7 @@ namespace EvdaDex
             AddButton("Add restart", 130, delegate { int i = Math.Max(appTable.SelectedRow, 0); project.applications.Insert(i, new Project.Application { Name = "Computer Restart" }); appTable.AddRestartAt(i, ""); });
             AddButton("Up", 250, delegate { if (appTable.CanUp()) { Swap(appTable.SelectedRow - 1); appTable.MoveUp(); } });
             AddButton("Down", 370, delegate { if (appTable.CanDown()) { Swap(appTable.SelectedRow); appTable.MoveDown(); } });
-            AddButton("Remove", 490, delegate { if (appTable.CanRemove()) { project.applications.RemoveAt(appTable.SelectedRow); appTable.RemoveRow(); } });
+            AddButton("Remove", 490, delegate { if (appTable.CanRemove()) { RemoveApplication(appTable.SelectedRow); appTable.RemoveRow(); } });
         }
 
         private void AddButton(string text, int left, EventHandler click)
@@ -50,6 +50,15 @@ namespace EvdaDex
         private string Folder()
         {
             return settings.ProjectFolder + @"\" + project.Name + @"\Burn\$OEM$\$1\Installs\Applications\";
+        }
+
+        // The entry goes, and its installer with it when no other entry uses that file.
+        private void RemoveApplication(int i)
+        {
+            string fileName = project.applications[i].FileName;
+            project.applications.RemoveAt(i);
+            if (fileName != null && !project.applications.Exists(a => string.Compare(a.FileName, fileName, true) == 0))
+                File.Delete(Folder() + fileName);
         }
 
         public void AddApplication(string fileName)

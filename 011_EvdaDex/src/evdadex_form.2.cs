@@ -52,6 +52,16 @@ namespace EvdaDex
                 System.IO.Directory.CreateDirectory(settings.ProjectFolder + @"\" + project.Name + @"\Burn\$OEM$\$1\Installs\Windows Installer 3.1\");
             System.IO.File.Copy(settings.AppFolder + @"\Installer\WindowsInstaller-KB893803-v2-x86.exe", settings.ProjectFolder + @"\" + project.Name + @"\Burn\$OEM$\$1\Installs\Windows Installer 3.1\WindowsInstaller-KB893803-v2-x86.exe", true);
 
+            // The Hotfixes folder is made anew from the files of the chosen hotfixes, so only those go
+            // onto the disc.
+            if (System.IO.Directory.Exists(settings.ProjectFolder + @"\" + project.Name + @"\Burn\$OEM$\$1\Installs\Hotfixes\"))
+                System.IO.Directory.Delete(settings.ProjectFolder + @"\" + project.Name + @"\Burn\$OEM$\$1\Installs\Hotfixes\", true);
+            foreach (project_class.Project.Hotfix hotfix in project.hotfixes)
+            {
+                System.IO.Directory.CreateDirectory(settings.ProjectFolder + @"\" + project.Name + @"\Burn\$OEM$\$1\Installs\Hotfixes\");
+                System.IO.File.Copy(hotfix.FileName, settings.ProjectFolder + @"\" + project.Name + @"\Burn\$OEM$\$1\Installs\Hotfixes\" + Path.GetFileName(hotfix.FileName));
+            }
+
 
             // Reflect pulls the current control values into the project. It must run before
             // WINNT.SIF is generated below.
@@ -577,11 +587,11 @@ namespace EvdaDex
         }
 
         /// <summary>
-        /// Deletes the copy written by PrepareExport, if it exists.
+        /// Deletes the copy written by PrepareExport, if it exists and is not the project's own file.
         /// </summary>
         private void CleanExport(string projectName)
         {
-            if (System.IO.File.Exists(System.IO.Path.Combine(settings.ProjectFolder, project.Name + @"\" + projectName + ".ssp")))
+            if (projectName != project.Name && System.IO.File.Exists(System.IO.Path.Combine(settings.ProjectFolder, project.Name + @"\" + projectName + ".ssp")))
                 System.IO.File.Delete(System.IO.Path.Combine(settings.ProjectFolder, project.Name + @"\" + projectName + ".ssp"));
         }
 

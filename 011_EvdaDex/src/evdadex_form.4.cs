@@ -331,6 +331,9 @@ namespace EvdaDex
                 File.Delete(exportProjectDialog.FileName);
 
             string shortFileName = Path.GetFileNameWithoutExtension(exportProjectDialog.FileName);
+            // Under the project's own name (case ignored) the project's file is exported as it is.
+            if (string.Compare(shortFileName, project.Name, true) == 0)
+                shortFileName = project.Name;
 
             PrepareExport(shortFileName);
 
@@ -434,8 +437,7 @@ namespace EvdaDex
         //general
         void timerGeneral_Tick(Object sender, EventArgs e)
         {
-            if (project != null)
-                labelProject.Text = project.Name + " - " + this.projectDate + " - " + (project.GetProjectSize(sizeDotNet + sizeEngine) / 1024 / 1024) + " MB";
+            labelProject.Text = project == null ? "" : project.Name + " - " + this.projectDate + " - " + (project.GetProjectSize(sizeDotNet + sizeEngine) / 1024 / 1024) + " MB";
         }
 
         //tools

@@ -1,12 +1,15 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
+using PritaTia.UIlibrary;
 
 namespace EvdaDex
 {
     /// <summary>
     /// The service pack and hotfixes for the Windows source, from the catalog; every change goes
-    /// straight into the project.
+    /// straight into the project. A hotfix is chosen by giving its file, recognised in the catalog
+    /// by its MD5 hash.
     /// </summary>
     public class sp_hotfix_module : UserControl
     {
@@ -31,6 +34,8 @@ namespace EvdaDex
             listHotfixes.CheckOnClick = true;
             listHotfixes.DisplayMember = "Name";
             listHotfixes.ItemCheck += new ItemCheckEventHandler(listHotfixes_ItemCheck);
+            Button buttonAdd = new Button { Text = "Add hotfixes...", Location = new Point(10, 445), Width = 110 };
+            buttonAdd.Click += delegate { using (OpenFileDialog d = new OpenFileDialog { Filter = "Hotfixes (*.exe)|*.exe", Multiselect = true }) if (d.ShowDialog(this) == DialogResult.OK) foreach (string file in d.FileNames) AddHotfix(file); };
             checkLanguage.Text = "Set the input language at setup";
             checkStandard.Text = "Set the standards and formats at setup";
             checkUnicode.Text = "Set the language for non-Unicode programs at setup";
@@ -41,7 +46,7 @@ namespace EvdaDex
                 check.CheckedChanged += new EventHandler(Changed);
                 Controls.Add(check);
             }
-            Controls.AddRange(new Control[] { listSp, listHotfixes });
+            Controls.AddRange(new Control[] { listSp, listHotfixes, buttonAdd });
         }
 
         // The catalog's language code (e.g. ENU) of the Windows source.
@@ -79,7 +84,7 @@ namespace EvdaDex
             listHotfixes.Items.Clear();
             foreach (Database.Hotfix hotfix in database.hotfixInfos.hotfixes)
                 if (hotfix.Sp == sp && hotfix.Language == Language())
-                    listHotfixes.Items.Add(hotfix, project.hotfixes.Contains(hotfix.Name));
+                    listHotfixes.Items.Add(hotfix, project.hotfixes.Exists(h => h.Name == hotfix.Name));
         }
 
         private void Changed(object sender, EventArgs e)
@@ -104,9 +109,33 @@ namespace EvdaDex
         {
             if (loading)
                 return;
-            project.hotfixes.Remove(((Database.Hotfix)listHotfixes.Items[e.Index]).Name);
+            // A hotfix is ticked by giving its file (AddHotfix); unticking drops it.
             if (e.NewValue == CheckState.Checked)
-                project.hotfixes.Add(((Database.Hotfix)listHotfixes.Items[e.Index]).Name);
+                e.NewValue = CheckState.Unchecked;
+            else
+                project.hotfixes.RemoveAll(h => h.Name == ((Database.Hotfix)listHotfixes.Items[e.Index]).Name);
+        }
+
+        /// <summary>
+        /// Identifies a hotfix file by its MD5 hash among the listed hotfixes and ticks it; the build
+        /// copies the file to $OEM$\$1\Installs\Hotfixes.
+        /// </summary>
+        public void AddHotfix(string fileName)
+        {
+            AppHasher hasher = new AppHasher();
+            hasher.fileName = fileName;
+            hasher.ShowDialog();
+            Database.Hotfix hotfix = database.hotfixInfos.FindByHash(hasher.hash);
+            if (hotfix == null || !listHotfixes.Items.Contains(hotfix))
+            {
+                MessageBox.Show(LocalizationManager.GetString("mSp_UnknownHotfix", Path.GetFileName(fileName)), LocalizationManager.GetString("GeneralErrorTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            project.hotfixes.RemoveAll(h => h.Name == hotfix.Name);
+            project.hotfixes.Add(new project_class.Project.Hotfix { Name = hotfix.Name, FileName = fileName, Actions = hotfix.Actions, Id = hotfix.Id });
+            loading = true;
+            listHotfixes.SetItemChecked(listHotfixes.Items.IndexOf(hotfix), true);
+            loading = false;
         }
 
         public void LoadFromProject()

@@ -160,7 +160,7 @@ namespace EvdaDex
             List<string> problems = new List<string>();
             if (!project.windowsInformation.Loaded)
                 problems.Add(LocalizationManager.GetString("mWin_NoSourceLoaded"));
-            if (project.windowsSettings.ProductKey.Trim() == "")
+            if (textKey.Text.Trim() == "")
                 problems.Add(LocalizationManager.GetString("mWin_NoProductKey"));
             return problems;
         }

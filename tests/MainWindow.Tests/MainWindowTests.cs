@@ -39,7 +39,7 @@ public class MainWindowTests : IDisposable
                     ((TextBox)typeof(ProjectNameForm).GetField("textName", Private).GetValue(dialog)).Text = name;
                 foreach (TextBox box in dialog is EnterPasswordDialog ? dialog.Controls.OfType<TextBox>() : new TextBox[0])
                     box.Text = password;
-                (dialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes" || b.Text == "&Yes") ?? (IButtonControl)dialog.AcceptButton).PerformClick();
+                (dialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes" || b.Text == "&Yes") ?? (IButtonControl)dialog.AcceptButton)?.PerformClick();
             }
         };
         responder.Start();
@@ -83,12 +83,11 @@ public class MainWindowTests : IDisposable
         Assert.True(Get<Panel>(form, "panelProjects").Visible);
     }
 
-    [Fact]
-    public void BuildOnTheBuildScreenWritesTheDiscTreeAndItsIso()
+    // A new project XP on a Windows XP source as the Windows setup screen takes it, with a product key.
+    windows_setup_module NewProjectOnSource()
     {
         NewProject("XP");
         Get<SettingsClass.Settings>(form, "settings").AppFolder = Path.GetDirectoryName(typeof(evdadex_form).Assembly.Location);
-        // A Windows XP source as the Windows setup screen takes it.
         string source = Path.Combine(dir, "cd");
         Directory.CreateDirectory(Path.Combine(source, "i386"));
         Directory.CreateDirectory(Path.Combine(source, "$OEM$", "$$", "Web"));
@@ -98,6 +97,13 @@ public class MainWindowTests : IDisposable
         windows_setup_module setup = Get<windows_setup_module>(form, "windows_setup_module1");
         Assert.True(setup.LoadSource(source));
         Get<TextBox>(setup, "textKey").Text = "AAAAA-BBBBB-CCCCC-DDDDD-EEEEE";
+        return setup;
+    }
+
+    [Fact]
+    public void BuildOnTheBuildScreenWritesTheDiscTreeAndItsIso()
+    {
+        NewProjectOnSource();
         Directory.CreateDirectory(Path.Combine(dir, "pnp"));
         File.WriteAllText(Path.Combine(dir, "pnp", "net.inf"), "[Version]\r\nClass=Net\r\n[Manufacturer]\r\nIntel = Intel\r\n[Intel]\r\nPRO = E100, PCI\\VEN_8086\r\n");
         Get<drivers_module>(form, "drivers_module1").AddPnpDriver(Path.Combine(dir, "pnp"));
@@ -129,6 +135,35 @@ public class MainWindowTests : IDisposable
         Assert.Equal("XP", Project.LoadFromFile(Path.Combine(burn, "project.ssp")).Name);
     }
 
+    [Fact]
+    public void ChosenHotfixFilesGoOntoTheDiscWithTheirTasksInOrder()
+    {
+        NewProjectOnSource();
+        // Catalog records for two files of the test's own; the order list puts 873339 before 890859.
+        string[] files = { Path.Combine(dir, "KB_890859.exe"), Path.Combine(dir, "KB_873339.exe") };
+        foreach (string file in files)
+        {
+            File.WriteAllText(file, file);
+            Get<Database.t_database>(form, "database").hotfixInfos.LoadFromFile("#DESCRIPTION\nA fix.\n#NAME\n" + Path.GetFileName(file) + "\n#HASH\n" + AppHasher.GetMd5Hash(file)
+                + "\n#SP\nSP2\n#LANGUAGE\nENU\n#TYPE\nCritical\n#DATE\n2005\n#ACTIONS\n#<runInstaller arguments=\"/q\"/>\n#LINK\n\n#INFOLINK\n\n");
+        }
+        // Service Packs & Hotfixes: SP2 chosen, then the two files given.
+        Click("servicePacksHotfixesToolStripMenuItem");
+        sp_hotfix_module sp = Get<sp_hotfix_module>(form, "sp_hotfix_module1");
+        Get<ListBox>(sp, "listSp").SelectedIndex = 2;
+        foreach (string file in files)
+            sp.AddHotfix(file);
+
+        CancelEventArgs start = new CancelEventArgs();
+        Call("build_module1_BeforeStart", null, start);
+        Assert.False(start.Cancel);
+        string installs = Path.Combine(Projects, "XP", "Burn", "$OEM$", "$1", "Installs", "Hotfixes");
+        Assert.Equal(new[] { "KB_873339.exe", "KB_890859.exe" }, Directory.GetFiles(installs).Select(Path.GetFileName).OrderBy(f => f));
+        using (EvdaDex.SSstringPacker.SSstringPackFile script = new EvdaDex.SSstringPacker.SSstringPackFile(Path.Combine(Projects, "XP", "Burn", "$OEM$", "$Progs", "PritaTia", "EvdaDex", "ProjectData", "EngineScript.ssa")))
+            Assert.Contains("[Hotfixes]\r\nHotfix 1\r\nHotfix 2\r\n\r\n[Hotfix 1]\r\nEstimatedTime=30\r\nCanDisable=true\r\nDescriptionTitle=KB_873339.exe\r\nInstallPath=%SystemDrive%\\Installs\\Hotfixes\r\nInstallerFileName=KB_873339.exe\r\n#<runInstaller arguments=\"/q\"/>\r\n"
+                + "\r\n\r\n[Hotfix 2]\r\nEstimatedTime=30\r\nCanDisable=true\r\nDescriptionTitle=KB_890859.exe\r\nInstallPath=%SystemDrive%\\Installs\\Hotfixes\r\nInstallerFileName=KB_890859.exe\r\n#<runInstaller arguments=\"/q\"/>", script.ExtractText("enginescript"));
+    }
+
     [Theory]
     [InlineData(null)]
     [InlineData("secret")]
@@ -149,6 +184,16 @@ public class MainWindowTests : IDisposable
         Assert.Equal("Copy", Project.Name);
         Assert.Equal(new[] { "Copy.ssp" }, Directory.GetFiles(Path.Combine(Projects, "Copy")).Select(Path.GetFileName));
         Assert.Equal("kept", File.ReadAllText(Path.Combine(Projects, "Copy", "Burn", "note.txt")));
+    }
+
+    [Fact]
+    public void ExportUnderTheProposedNameKeepsTheProjectsFile()
+    {
+        NewProject("XP");
+        Get<SaveFileDialog>(form, "exportProjectDialog").InitialDirectory = dir;
+        Click("exportStripMenuItem");
+        Assert.True(File.Exists(Path.Combine(dir, "XP.ssx")));
+        Assert.True(File.Exists(Path.Combine(Projects, "XP", "XP.ssp")));
     }
 
     [Fact]
