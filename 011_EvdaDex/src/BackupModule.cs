@@ -449,7 +449,6 @@ namespace EvdaDex
 
 			public StandaloneBackupTreeNode(BackupModule.StandaloneBackupItem backupItem, BackupModule parent) : base(backupItem, parent)
 			{
-				Application.DoEvents();
 			}
 
 			public BackupModule.StandaloneBackupItem StandaloneBackupItem

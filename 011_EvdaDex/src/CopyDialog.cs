@@ -494,7 +494,7 @@ namespace EvdaDex
             // The "\\?\" prefix goes on the destination only, so Windows skips path normalisation
             // for it. The destination must be an absolute path with backslashes, and the file name
             // is appended with no separator, which is why every caller ends the folder with "\".
-            bool success = CopyFileEx(source, @"\\?\" + destination + source.Substring(source.LastIndexOf('\\') + 1), new CopyProgressRoutine(CopyProgressRoutine), IntPtr.Zero, ref cancelRequested, 0);
+            bool success = CopyFileEx(source, @"\\?\" + destination + source.Substring(source.LastIndexOfAny(new char[] { '\\', '/' }) + 1), new CopyProgressRoutine(CopyProgressRoutine), IntPtr.Zero, ref cancelRequested, 0);
             // When the user has cancelled, the callback returned PROGRESS_CANCEL and the failure
             // is expected. It is not retried, and false is returned so the copy loops stop.
             if ((!success) && (!cancelPressed))
@@ -505,7 +505,7 @@ namespace EvdaDex
                     // SetLastError is set on the import.
                     if (MessageBox.Show(LocalizationManager.GetString("dCopy_FileProblem", source) + " " + new Win32Exception(Marshal.GetLastWin32Error()).Message + ".", LocalizationManager.GetString("GeneralErrorTitle"), MessageBoxButtons.RetryCancel, MessageBoxIcon.Error) != DialogResult.Retry)
                         break;
-                    success = CopyFileEx(source, @"\\?\" + destination + source.Substring(source.LastIndexOf('\\') + 1), new CopyProgressRoutine(CopyProgressRoutine), IntPtr.Zero, ref cancelRequested, 0);
+                    success = CopyFileEx(source, @"\\?\" + destination + source.Substring(source.LastIndexOfAny(new char[] { '\\', '/' }) + 1), new CopyProgressRoutine(CopyProgressRoutine), IntPtr.Zero, ref cancelRequested, 0);
                 }
 
                 // A declined retry ends the copy as an exception, which
@@ -519,8 +519,8 @@ namespace EvdaDex
             copiedSize = 0;
             // Attributes such as ReadOnly are cleared on the copy so that deleteWorker's
             // File.Delete can remove it later.
-            if (File.Exists(destination + source.Substring(source.LastIndexOf('\\') + 1)))
-                File.SetAttributes(destination + source.Substring(source.LastIndexOf('\\') + 1), FileAttributes.Normal);
+            if (File.Exists(destination + source.Substring(source.LastIndexOfAny(new char[] { '\\', '/' }) + 1)))
+                File.SetAttributes(destination + source.Substring(source.LastIndexOfAny(new char[] { '\\', '/' }) + 1), FileAttributes.Normal);
             //Return copy action success
             return success;
         }
@@ -719,8 +719,8 @@ namespace EvdaDex
             if (s.EndsWith( @"\"))
                 s = s.Substring(0, s.Length-1);
 
-            // Find the index of the last occurrence of the separator character.
-            int index = s.LastIndexOf('\\');
+            // Find the index of the last occurrence of either separator character.
+            int index = s.LastIndexOfAny(new char[] { '\\', '/' });
             if (index != -1)
                 return s.Substring(index + 1);
             else

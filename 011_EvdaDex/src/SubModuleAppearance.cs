@@ -295,7 +295,7 @@ namespace EvdaDex {
             this.checkLinks.TabIndex = 3;
             this.checkLinks.Tag = "S3";
             this.checkLinks.Text = "Links";
-            this.checkLinks.CheckStateChanged += new System.EventHandler(this.UpdateToolbars);
+            this.checkLinks.CheckedChanged += new System.EventHandler(this.UpdateToolbars);
             // 
             // checkAddressBar
             // 
@@ -308,7 +308,7 @@ namespace EvdaDex {
             this.checkAddressBar.TabIndex = 2;
             this.checkAddressBar.Tag = "S2";
             this.checkAddressBar.Text = "Address Bar";
-            this.checkAddressBar.CheckStateChanged += new System.EventHandler(this.UpdateToolbars);
+            this.checkAddressBar.CheckedChanged += new System.EventHandler(this.UpdateToolbars);
             // 
             // tabPageFilesFolders
             // 

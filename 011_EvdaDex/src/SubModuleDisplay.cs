@@ -2076,9 +2076,9 @@ namespace EvdaDex
                     project.miscFiles.SizeAddedWallpapers += progInfo.Length;
                     LoadWallpapers();
                     listViewWallpapers.SelectedItems.Clear();
-                    // The list is rebuilt for each file, so the new entry is located by its full
-                    // path.
-                    listViewWallpapers.Items[wallpapers.IndexOf(settings.ProjectFolder + "\\" + project.Name + "\\Burn\\$OEM$\\$$\\Web\\" + System.IO.Path.GetFileName(filename))].Selected = true;
+                    // The list is rebuilt for each file, so the new entry is located by its file
+                    // name.
+                    listViewWallpapers.Items[wallpapers.FindIndex(delegate(string w) { return System.IO.Path.GetFileName(w) == System.IO.Path.GetFileName(filename); })].Selected = true;
                 }
             }
         }

@@ -455,25 +455,27 @@ namespace EvdaDex
 
         void preferencesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DialogOptions dlgOptions = new DialogOptions();
-            dlgOptions.Settings = settings;
-            dlgOptions.Project = project;
-            dlgOptions.ProxyChanged += new EventHandler(
-                delegate(Object sender2, EventArgs e2)
-                {
-                    Updater.Instance.Proxy = settings.Proxy.Proxy;
-                    rssControl.Proxy = settings.Proxy.Proxy;
-                    rssControl.LoadChannel();
-                }
-            );
-
-            if (dlgOptions.ShowDialog(this) == DialogResult.OK)
+            using (DialogOptions dlgOptions = new DialogOptions())
             {
-                if (panelWelcome.Visible == true)
-                    ShowWelcome();
+                dlgOptions.Settings = settings;
+                dlgOptions.Project = project;
+                dlgOptions.ProxyChanged += new EventHandler(
+                    delegate(Object sender2, EventArgs e2)
+                    {
+                        Updater.Instance.Proxy = settings.Proxy.Proxy;
+                        rssControl.Proxy = settings.Proxy.Proxy;
+                        rssControl.LoadChannel();
+                    }
+                );
 
-                projectsList.UpdateList(settings.ProjectFolder);
-                settings.Save();
+                if (dlgOptions.ShowDialog(this) == DialogResult.OK)
+                {
+                    if (panelWelcome.Visible == true)
+                        ShowWelcome();
+
+                    projectsList.UpdateList(settings.ProjectFolder);
+                    settings.Save();
+                }
             }
         }
 

@@ -611,6 +611,10 @@ namespace PritaTia.SSpacker
                         if (file.Encrypted) // wrong password
                             throw new Exception("Access denied. Bad password was used for decryption.", e);
                     }
+                    catch (IOException e) when (file.Encrypted) // wrong password (Mono's GZipStream)
+                    {
+                        throw new Exception("Access denied. Bad password was used for decryption.", e);
+                    }
 
                     outputStream.Write(buffer, 0, read);
                     cs.Write(buffer, 0, read);

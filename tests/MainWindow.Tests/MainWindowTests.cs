@@ -197,6 +197,23 @@ public class MainWindowTests : IDisposable
     }
 
     [Fact]
+    public void ProjectOpenedFromAFolderIsCopiedIntoItsBurnFolder()
+    {
+        NewProject("XP");
+        Click("closeToolStripMenuItem");
+        string cd = Path.Combine(dir, "cd");
+        Directory.CreateDirectory(cd);
+        File.Copy(Path.Combine(Projects, "XP", "XP.ssp"), Path.Combine(cd, "project.ssp"));
+        File.WriteAllText(Path.Combine(cd, "readme.txt"), "read me");
+        Get<FolderBrowserDialog>(form, "folderBrowserDialog1").SelectedPath = cd;
+
+        name = "Disc";
+        Click("openFromCDToolStripMenuItem");
+        Assert.Equal("Disc", Project.Name);
+        Assert.Equal("read me", File.ReadAllText(Path.Combine(Projects, "Disc", "Burn", "readme.txt")));
+    }
+
+    [Fact]
     public void ProjectRenamedAndDeleted()
     {
         NewProject("XP");

@@ -64,6 +64,17 @@ public class WinConfigTests : IDisposable
         return File.ReadAllText(file);
     }
 
+    // Saved, then loaded as the main window's LoadProject does: the registry file is rebuilt empty.
+    void LoadAgain()
+    {
+        module.SaveToProject();
+        module.Project.SaveToFile(Path.Combine(dir, "Demo.ssp"));
+        Project loaded = Project.LoadFromFile(Path.Combine(dir, "Demo.ssp"));
+        loaded.configRegistryFile = new Project.ConfigRegistryFile();
+        module.Project = loaded;
+        module.LoadFromProject();
+    }
+
     [Fact]
     public void ACheckedOptionAndANumberEndInWinconfigReg()
     {
@@ -83,14 +94,7 @@ public class WinConfigTests : IDisposable
         bool invitations = Find<CheckBox>(module, "232").Checked;
         Find<ComboBox>(module, "S65").SelectedIndex = 3;
         Find<TextBox>(module, "S20").Text = "http://localhost/";
-        module.SaveToProject();
-        module.Project.SaveToFile(Path.Combine(dir, "Demo.ssp"));
-
-        // As the main window's LoadProject: the registry file is rebuilt empty.
-        Project loaded = Project.LoadFromFile(Path.Combine(dir, "Demo.ssp"));
-        loaded.configRegistryFile = new Project.ConfigRegistryFile();
-        module.Project = loaded;
-        module.LoadFromProject();
+        LoadAgain();
 
         Assert.Equal(invitations, Find<CheckBox>(module, "232").Checked);
         Assert.Equal(3, Find<ComboBox>(module, "S65").SelectedIndex);
@@ -98,6 +102,16 @@ public class WinConfigTests : IDisposable
         string text = WinconfigReg();
         Assert.Contains("\"ScheduledInstallDay\"=dword:00000003", text);
         Assert.Contains("\"http://localhost/\"", text);
+    }
+
+    [Fact]
+    public void ExplorerToolbarsComeBackIntoWinconfigRegAfterTheProjectIsLoadedAgain()
+    {
+        // Links ticked as a click sets it; Standard buttons and Address bar are ticked already.
+        Find<CheckBox>(module, "S3").CheckState = CheckState.Checked;
+        LoadAgain();
+
+        Assert.Contains(database.configRegistry.FindByID("45h").TrueReg.TrimEnd(), WinconfigReg());
     }
 
     [Fact]
