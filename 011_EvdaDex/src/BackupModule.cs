@@ -1251,13 +1251,13 @@ namespace EvdaDex
 			// 
 			// backupTabControl
 			// 
-			this.backupTabControl.Controls.Add(this.tabPage);
 			this.backupTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.backupTabControl.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
 			this.backupTabControl.Location = new System.Drawing.Point(0, 0);
 			this.backupTabControl.Name = "backupTabControl";
 			this.backupTabControl.SelectedIndex = 0;
 			this.backupTabControl.Size = new System.Drawing.Size(542, 557);
+			this.backupTabControl.Controls.Add(this.tabPage);
 			this.backupTabControl.TabIndex = 0;
 			this.backupTabControl.TabStop = false;
 			// 

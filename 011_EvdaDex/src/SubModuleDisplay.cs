@@ -171,8 +171,10 @@ namespace EvdaDex
             LoadWallpapers();
             LoadScreensavers();
             // wallpapers[0] is the empty "None" entry. A saved index past the end of the reloaded
-            // list throws ArgumentOutOfRangeException.
+            // list throws ArgumentOutOfRangeException. The preview writes the position entry again.
             imageAddress = wallpapers[project.winConfigSettings.wallpaperIndex];
+            ViewWallpaper(imageAddress);
+            listViewWallpapers.Items[project.winConfigSettings.wallpaperIndex].Selected = true;
             listBoxScreensavers.SelectedIndex = project.winConfigSettings.screensaverIndex;
             Color backColor = project.winConfigSettings.backgroundColor;
             // The default colour matches the designer's preview background, and nothing is written
@@ -2034,7 +2036,7 @@ namespace EvdaDex
             }
             try
             {
-                Bitmap bmp = new Bitmap(filename);
+                Bitmap bmp = new Bitmap(System.IO.Path.GetFullPath(filename));
                 // ErrorImage holds the full-size source for the position preview. If loading
                 // fails, the previous image stays there and is shown instead.
                 pictureBoxViewWallpaper.ErrorImage = bmp;

@@ -115,6 +115,24 @@ public class WinConfigTests : IDisposable
     }
 
     [Fact]
+    public void ChosenWallpaperAndItsPositionComeBackAfterTheProjectIsLoadedAgain()
+    {
+        string web = Path.Combine(dir, "Demo", "Burn", "$OEM$", "$$", "Web");
+        Directory.CreateDirectory(web);
+        new System.Drawing.Bitmap(70, 70).Save(Path.Combine(web, "Wall.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+        // Loaded again so that the list holds it; picked on its tab as a user does, with Stretch.
+        LoadAgain();
+        ListView wallpapers = (ListView)module.Controls.Find("listViewWallpapers", true)[0];
+        TabPage page = (TabPage)module.Controls.Find("tabPageWallpaper", true)[0];
+        ((TabControl)page.Parent).SelectedTab = page;
+        wallpapers.Items[1].Selected = true;
+        Find<ComboBox>(module, "76").SelectedIndex = 2;
+        LoadAgain();
+
+        Assert.Contains(database.configRegistry.FindByID("76c").TrueReg.TrimEnd(), WinconfigReg());
+    }
+
+    [Fact]
     public void ServicesDefaultsRestoreTheEditionsList()
     {
         int count = database.serviceInfos.servicesHome.Count;
