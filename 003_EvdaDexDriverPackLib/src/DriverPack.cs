@@ -6,6 +6,7 @@ using PritaTia.SSpacker;
 using PritaTia.UIlibrary;
 using System.IO;
 using System.ComponentModel;
+using System.Runtime.Serialization;
 
 namespace EvdaDex.DriverPackLib
 {
@@ -40,6 +41,26 @@ namespace EvdaDex.DriverPackLib
             /// Тип описываемых драйверов
             /// </summary>
             public string ClassType;
+        }
+
+        /// <summary>
+        /// Lets the formatter read the one header type that it is given and nothing else.
+        /// </summary>
+        internal sealed class InfoBinder : SerializationBinder
+        {
+            readonly Type infoType;
+
+            public InfoBinder(Type infoType)
+            {
+                this.infoType = infoType;
+            }
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                if (typeName == infoType.FullName)
+                    return infoType;
+                throw new SerializationException("Invalid driver pack.");
+            }
         }
 
         ProgressChangedEventHandler driverPackProgressChangedHandler;
@@ -89,7 +110,9 @@ namespace EvdaDex.DriverPackLib
                 {
                     Extract(GetHeader("ssdrvpckinfo"), memoryStream);
                     memoryStream.Position = 0;
-                    return (DriverPackInfo)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(memoryStream);
+                    System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    formatter.Binder = new InfoBinder(typeof(DriverPackInfo));
+                    return (DriverPackInfo)formatter.Deserialize(memoryStream);
                 }
             }
             set
@@ -149,7 +172,11 @@ namespace EvdaDex.DriverPackLib
                 if (fileHeader.Name.StartsWith(driver.PathInFile) && fileHeader.Name != Path.Combine(driver.PathInFile, "ssdrvinfo"))
                 {
                     fileSize = fileHeader.Size;
-                    Extract(fileHeader, Path.Combine(path, fileHeader.Name.Substring(driver.PathInFile.Length)));
+                    string target = Path.GetFullPath(Path.Combine(path, fileHeader.Name.Substring(driver.PathInFile.Length)));
+                    string root = Path.GetFullPath(path).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+                    if (!target.StartsWith(root, StringComparison.OrdinalIgnoreCase))
+                        throw new Exception("Invalid driver pack.");
+                    Extract(fileHeader, target);
                     filesSizeProcessed += fileSize;
                 }
             }
