@@ -188,11 +188,24 @@ namespace MCDBURNERCONLib
         }
 
         /// <summary>
-        /// Only finalization is suppressed. Sinks still advised stay connected until their handlers
-        /// are removed.
+        /// Unadvises every sink still listed, releases the connection point and suppresses
+        /// finalization.
         /// </summary>
         public void Dispose()
         {
+            lock (this)
+            {
+                if (null != m_ConnectionPoint)
+                {
+                    foreach (_DMCDBurnerEvents_SinkHelper _SinkHelper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie) ;
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint) ;
+                    m_ConnectionPoint = null ;
+                    m_aEventSinkHelpers = null ;
+                }
+            }
             GC.SuppressFinalize(this) ;
         }
     }
