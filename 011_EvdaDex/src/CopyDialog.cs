@@ -41,6 +41,8 @@ namespace EvdaDex
         string lastCopiedListItem;
         private bool cancelPressed = false;
         private bool createdDir = false;
+        private bool folderExisted = false;
+        private int copiedListCount = 0;
 
         private bool deleteAll;
 
@@ -572,9 +574,11 @@ namespace EvdaDex
             if (!destination.EndsWith("\\"))
                 destination += "\\";
             bool success = true;
+            copiedListCount = 0;
             //For each item in list
             foreach (string item in list)
             {
+                copiedListCount++;
                 //Call recursive if item is directory, else copy file
                 if (Directory.Exists(item))
                 {
@@ -642,7 +646,10 @@ namespace EvdaDex
                 e.Result = DirectCopyFile(source, destination);
 
             if (copyFolder)
+            {
+                folderExisted = Directory.Exists(destination + DirName(source));
                 e.Result = DirectCopyDirectory(source, destination+DirName(source));
+            }
 
             if (copyList)
                 e.Result = DirectCopyList(list, destination);
@@ -661,7 +668,7 @@ namespace EvdaDex
             label.PathText = copiedName;
 
             if (TotalSize != 0)
-                progressBarAll.Value = (int)(((totalCopiedSize + copiedSize) * 100) / TotalSize);
+                progressBarAll.Value = (int)Math.Min(progressBarAll.Maximum, ((totalCopiedSize + copiedSize) * 100) / TotalSize);
             progressBarOne.Value = e.ProgressPercentage;
         }
 
@@ -741,19 +748,24 @@ namespace EvdaDex
                 if (File.Exists(destination + Path.GetFileName(source)))
                     File.Delete(destination + Path.GetFileName(source));
             //If here folder copy was called, delete copied directory
-            if (copyFolder)
+            if (copyFolder && !folderExisted)
                 if (Directory.Exists(destination +DirName(source)))
                     Directory.Delete(destination +DirName(source), true);
             //If here list copy was called, delete copied items
             if (copyList)
+            {
+                int index = 0;
                 foreach (string s in list)
                 {
+                    if (index++ >= copiedListCount)
+                        break;
                     // An item may be a file or a folder, so both are checked at delete time.
                     if (File.Exists(destination + Path.GetFileName(s)))
                         File.Delete(destination + Path.GetFileName(s));
                     if (Directory.Exists(destination + DirName(s)))
                         Directory.Delete(destination + DirName(s), true);
                 }
+            }
             //If here list to list copy was called, delete copied items
             if (copyListToList)
             {
