@@ -288,15 +288,15 @@ namespace EvdaDex
 
         private void SubModuleFirewall_Paint(object sender, PaintEventArgs e)
         {
-            // Runs on every paint so the page follows later changes to the service pack. Only an
-            // exact "SP2" shows the options. Each branch acts only when visibility has to flip, so
+            // Runs on every paint so the page follows later changes to the service pack. "SP2" or
+            // "SP3" shows the options. Each branch acts only when visibility has to flip, so
             // repeated paints don't keep resetting it.
-            if (!(project.windowsInformation.ServicePack == "SP2") && this.panel.Visible)
+            if (!(project.windowsInformation.ServicePack == "SP2" || project.windowsInformation.ServicePack == "SP3") && this.panel.Visible)
             {
                 this.panel.Visible = false;
                 this.label.Visible = true;
             }
-            if ((project.windowsInformation.ServicePack == "SP2") && !this.panel.Visible)
+            if ((project.windowsInformation.ServicePack == "SP2" || project.windowsInformation.ServicePack == "SP3") && !this.panel.Visible)
             {
                 this.panel.Visible = true;
                 this.label.Visible = false;
