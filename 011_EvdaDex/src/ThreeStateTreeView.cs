@@ -26,7 +26,7 @@ namespace EvdaDex
         private const uint TVGN_ROOT = 0x0;
 
         [DllImport("user32.dll")]
-        private static extern uint SendMessage(IntPtr hWnd, uint Msg, uint wParam, uint lParam);
+        private static extern IntPtr SendMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
 
         [DllImport("User32", CharSet = CharSet.Auto)]
         private static extern IntPtr SendMessage(IntPtr hWnd, uint msg, uint wParam, ref TVITEM lParam); 
@@ -126,7 +126,7 @@ namespace EvdaDex
                     // Replaces the tree's state image list with the drawn boxes. The initialized
                     // flag keeps this to one send, and it needs a created window handle, so it
                     // belongs after the control exists.
-                    SendMessage(this.Handle, TVM_SETIMAGELIST, TVSIL_STATE, (uint)((int)this.stateImageList.Handle));
+                    SendMessage(this.Handle, TVM_SETIMAGELIST, (IntPtr)TVSIL_STATE, this.stateImageList.Handle);
                     initialized = true;
                 }
         }
