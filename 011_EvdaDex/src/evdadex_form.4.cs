@@ -836,8 +836,8 @@ namespace EvdaDex
 
         private void buttonExport_Click(object sender, EventArgs e)
         {
-            //Hardcoded
-            string path = @"C:\Documents and Settings\Administrator\Desktop\winconfig\";
+            //Current user's desktop
+            string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory), "winconfig") + Path.DirectorySeparatorChar;
             try
             {
                 if (!Directory.Exists(path)) Directory.CreateDirectory(path);
