@@ -178,7 +178,7 @@ namespace EvdaDex
 		}
 
 		private void tabControl1_VisibleChanged(object sender, EventArgs e) {
-			if (tabControl1.Visible) {
+			if (tabControl1.Visible && tabControl1.SelectedIndex >= 0) {
 				tabControl1.TabPages[tabControl1.SelectedIndex].Focus();
 			}
 		}
