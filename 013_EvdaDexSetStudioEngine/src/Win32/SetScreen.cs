@@ -58,9 +58,8 @@ namespace EvdaDex.SetStudioEngine.Win32
 					throw new Exception("Specified graphics mode can not be set.");
 				}
 
-				// The mode is written to the registry for all users; with CDS_NORESET it is stored
-				// without being applied straight away.
-				lRet = ChangeDisplaySettings(ref vDevMode, CDS_NORESET | CDS_UPDATEREGISTRY | CDS_GLOBAL);
+				// The mode is written to the registry for all users and applied straight away.
+				lRet = ChangeDisplaySettings(ref vDevMode, CDS_UPDATEREGISTRY | CDS_GLOBAL);
 				if (lRet != DISP_CHANGE_SUCCESSFUL)
 				{
 					throw new Exception("Specified graphics mode can not be set.");
