@@ -2414,12 +2414,12 @@ namespace EvdaDex
         }
         /// <summary>
         /// Visibility is changed only when it differs from the target, so repeated paints do not
-        /// keep toggling it. The pop-up group shows only when ServicePack is exactly "SP2". Any
+        /// keep toggling it. The pop-up group shows when ServicePack is "SP2" or "SP3". Any
         /// other value shows labelFirewall instead.
         /// </summary>
         private void SubModuleInternet_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
-            if (project.windowsInformation.ServicePack != "SP2")
+            if (project.windowsInformation.ServicePack != "SP2" && project.windowsInformation.ServicePack != "SP3")
             {
                 if (groupPopup.Visible == true)
                 {
@@ -2427,7 +2427,7 @@ namespace EvdaDex
                     labelFirewall.Visible = true;
                 }
             }
-            if (project.windowsInformation.ServicePack == "SP2")
+            if (project.windowsInformation.ServicePack == "SP2" || project.windowsInformation.ServicePack == "SP3")
             {
                 if (groupPopup.Visible == false)
                 {
