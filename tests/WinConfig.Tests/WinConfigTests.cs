@@ -133,6 +133,21 @@ public class WinConfigTests : IDisposable
     }
 
     [Fact]
+    public void AnSp3SourceShowsTheFirewallAndPopUpOptions()
+    {
+        module.Project.windowsInformation.ServicePack = "SP3";
+        foreach (string[] page in new[] { new[] { "SubModuleFirewall", "panel" }, new[] { "SubModuleInternet", "groupPopup" } })
+        {
+            Control control = module.Controls.Find(page[0], true)[0];
+            Control options = control.Controls.Find(page[1], true)[0];
+            for (Control c = options; c != module; c = c.Parent)
+                if (c is TabPage) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            control.Refresh();
+            Assert.True(options.Visible, page[0]);
+        }
+    }
+
+    [Fact]
     public void ServicesDefaultsRestoreTheEditionsList()
     {
         int count = database.serviceInfos.servicesHome.Count;
