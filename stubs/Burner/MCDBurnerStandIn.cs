@@ -1,5 +1,5 @@
 // Stand-in for the MCDBurner CD/DVD burner ActiveX control (CLSID 5DB9C0B5-1105-48F3-9790-5F1BB8B11B28) that
-// 001's AxMCDBurner hosts; Mono hosts no ActiveX. It keeps the disc's file tree (disc paths use '\'), writes it as
+// AxMCDBURNERCONLib's AxMCDBurner hosts; Mono hosts no ActiveX. It keeps the disc's file tree (disc paths use '\'), writes it as
 // an ISO 9660 + Joliet image with DiscUtils (El Torito no-emulation boot from BootImage, label VolumeID), and finds
 // no burner drive: device calls fail with ErrorString set. Done events go to the sink before the call returns.
 using System;
