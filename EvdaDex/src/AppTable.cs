@@ -215,7 +215,7 @@ namespace EvdaDex
             DataGridViewRow toRemove = table.SelectedRows[0];
             table.Rows.Remove(toRemove);
             table.Rows[oldSelection + 1].Selected = true;
-            if (oldSelection + 2 <= table.Rows.Count || !table.Rows[oldSelection + 2].Displayed)
+            if (oldSelection + 2 > table.Rows.Count - 1 || !table.Rows[oldSelection + 2].Displayed)
                 if (oldSelection + 2 - table.Height / 42 < 0) table.FirstDisplayedScrollingRowIndex = 0;
                 else table.FirstDisplayedScrollingRowIndex = oldSelection + 2 - table.Height / 42;
         }
@@ -313,7 +313,7 @@ namespace EvdaDex
 
         private void table_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            ar(this, new EventArgs());
+            if (ar != null) ar(this, new EventArgs());
         }
         #endregion
 

@@ -47,9 +47,9 @@ namespace EvdaDex
                     }
                     registerForm.ShowDialog();                    
                 }                
-                // An unlicensed run always exits after the registration dialog, even if
-                // registration succeeded in it.
-                return;
+                // A run still unlicensed after the registration dialog exits.
+                if (!RegistrationManager.Instance.RunPermitted)
+                    return;
             }
 
             evdadex_form applicationForm = new evdadex_form();
@@ -64,7 +64,8 @@ namespace EvdaDex
 
             if (args.Length > 0) 
             {
-                applicationForm.Load += delegate(object sender, EventArgs e) 
+                // Opened once the form is shown, since OpenFile drops files while it cannot take focus.
+                applicationForm.Shown += delegate(object sender, EventArgs e) 
                 {
                     applicationForm.OpenFile(arguments.TrimEnd());
                 };

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Security;
 using System.Text;
@@ -49,7 +50,34 @@ namespace project_class
         public static Project LoadFromFile(string fileName)
         {
             using (FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
-                return (Project)new BinaryFormatter().Deserialize(stream);
+                return (Project)new BinaryFormatter() { Binder = new ProjectBinder() }.Deserialize(stream);
+        }
+
+        /// <summary>
+        /// Lets the formatter read only the types a saved project holds: the project model's own,
+        /// the Database types it keeps and the framework types in its graph.
+        /// </summary>
+        sealed class ProjectBinder : SerializationBinder
+        {
+            static readonly Type[] frameworkTypes = { typeof(List<>), typeof(Dictionary<,>), typeof(KeyValuePair<,>), EqualityComparer<string>.Default.GetType(),
+                typeof(Hashtable), typeof(ArrayList), typeof(System.Drawing.Color), typeof(Guid), typeof(string) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (type != null && IsAllowed(type))
+                    return type;
+                throw new SerializationException("Unexpected type in project file: " + typeName);
+            }
+
+            static bool IsAllowed(Type type)
+            {
+                if (Array.IndexOf(frameworkTypes, type) >= 0)
+                    return true;
+                if (type.IsGenericType && !type.IsGenericTypeDefinition)
+                    return IsAllowed(type.GetGenericTypeDefinition()) && Array.TrueForAll(type.GetGenericArguments(), IsAllowed);
+                return type.Assembly == typeof(Project).Assembly && type.Namespace == "project_class" || type.Assembly == typeof(Database.Service).Assembly;
+            }
         }
 
         public void SaveToFile(string fileName)

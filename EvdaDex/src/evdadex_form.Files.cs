@@ -205,6 +205,10 @@ namespace EvdaDex
                 passDialog = new EnterPasswordDialog();
                 passDialog.Mode = EnterPasswordDialog.PasswordDialogMode.Export;
                 passDialog.ShowDialog(this);
+
+                // An empty password counts as cancelling the export.
+                if (passDialog.Password == "")
+                    return;
             }
 
             if (passDialog == null)
@@ -594,13 +598,13 @@ namespace EvdaDex
 
         private void OpenSSP(String fileName)
         {
-            if (this.CloseOpenedProject() == false)
-                return;
-
             string projectName = Path.GetFileNameWithoutExtension(fileName);
             // Only the project file inside its own project folder under ProjectFolder is opened;
-            // any other ".ssp" path is silently ignored.
+            // any other ".ssp" path is silently ignored and the open project stays open.
             if (Path.GetFullPath(fileName).ToLower() != Path.GetFullPath(Path.Combine(settings.ProjectFolder, projectName + "\\" + projectName + ".ssp")).ToLower())
+                return;
+
+            if (this.CloseOpenedProject() == false)
                 return;
 
             timerAutosave.Enabled = false;
@@ -615,9 +619,13 @@ namespace EvdaDex
             progressForm.DoWork += new System.ComponentModel.DoWorkEventHandler(this.LoadProjectProgress);
             progressForm.ShowDialog(this);
 
-            // Loading errors are thrown again to the caller; autosave then stays off.
             if (progressForm.Error != null)
-                throw progressForm.Error;
+            {
+                MessageBox.Show(LocalizationManager.GetString("main_UnableToOpenProject"), LocalizationManager.GetString("GeneralErrorTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                timerAutosave.Enabled = true;
+                ShowWelcome();
+                return;
+            }
 
             // A null project after loading is taken to mean a project from a full version opened
             // in a trial copy.

@@ -178,8 +178,8 @@ namespace EvdaDex
                 // and the build stops with an error.
                 System.IO.File.Copy(fileAdr, settings.ProjectFolder + @"\" + project.Name + @"\Burn\$OEM$\$$\Web\Wallpaper\" + project.winConfigSettings.wallpaperName);
 
-                // The JPEG is also saved as Wallpaper.bmp. The Image is not disposed here, so the
-                // source file stays open until it is collected.
+                // The JPEG is also saved as Wallpaper.bmp; the Image is disposed once it is saved,
+                // so the source file is not left open.
                 System.Drawing.Image img = System.Drawing.Image.FromFile(Path.GetFullPath(settings.ProjectFolder + @"\" + project.Name + @"\Burn\$OEM$\$$\Web\" + project.winConfigSettings.wallpaperName));
 
 
@@ -187,6 +187,7 @@ namespace EvdaDex
                     System.IO.File.Delete(settings.ProjectFolder + @"\" + project.Name + @"\Burn\$OEM$\$$\Web\Wallpaper\Wallpaper.bmp");
 
                 img.Save(Path.GetFullPath(settings.ProjectFolder + @"\" + project.Name + @"\Burn\$OEM$\$$\Web\Wallpaper\Wallpaper.bmp"), System.Drawing.Imaging.ImageFormat.Bmp);
+                img.Dispose();
             }
             else
             {
@@ -284,13 +285,15 @@ namespace EvdaDex
                 }
             }
 
-            // More than 677 INF and mass storage drivers combined always cancels. The Yes/No
-            // answer is ignored.
+            // More than 677 INF and mass storage drivers combined asks first. Answering No cancels
+            // the build.
             if (this.project.infDrivers.Count() + this.project.massDrivers.CountAll() > 677)
             {
-                System.Windows.Forms.MessageBox.Show(PritaTia.UIlibrary.LocalizationManager.GetString("main_TooManyDriversConflict"), PritaTia.UIlibrary.LocalizationManager.GetString("GeneralWarningTitle"), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning);
-                e.Cancel = true;
-                return;
+                if (System.Windows.Forms.MessageBox.Show(PritaTia.UIlibrary.LocalizationManager.GetString("main_TooManyDriversConflict"), PritaTia.UIlibrary.LocalizationManager.GetString("GeneralWarningTitle"), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.No)
+                {
+                    e.Cancel = true;
+                    return;
+                }
             }
 
             //Let us get all problems!
@@ -310,8 +313,8 @@ namespace EvdaDex
                 }
             }
 
-            // Autosave is switched off before Finalize runs on the worker. It is not turned back
-            // on in this method.
+            // Autosave is switched off before Finalize runs on the worker, and turned back on here
+            // only when Finalize fails.
             this.timerAutosave.Enabled = false;
             PritaTia.UIlibrary.ProgressForm waitFDialog = new PritaTia.UIlibrary.ProgressForm();
             waitFDialog.Title = PritaTia.UIlibrary.LocalizationManager.GetString("GeneralPleaseWaitTitle");
@@ -330,6 +333,7 @@ namespace EvdaDex
                 }
                 MessageBox.Show(PritaTia.UIlibrary.LocalizationManager.GetString("main_ErrorDuringFinalization", new object[]{ waitFDialog.Error.Message }), PritaTia.UIlibrary.LocalizationManager.GetString("GeneralErrorTitle"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 e.Cancel = true;
+                this.timerAutosave.Enabled = true;
             }
         }
 

@@ -823,9 +823,9 @@ namespace EvdaDex
                             }
                         }
 
-                        // Loops until the name is free in ProjectFolder. An empty name from the
-                        // dialog cancels the import.
-                        while (Directory.Exists(Path.Combine(settings.ProjectFolder, project.Name)))
+                        // Loops until the name is a correct one and free in ProjectFolder. An empty
+                        // name from the dialog cancels the import.
+                        while (!General.FileNames.IsCorrectName(project.Name) || Directory.Exists(Path.Combine(settings.ProjectFolder, project.Name)))
                         {
                             ProjectNameDialog pnd = new ProjectNameDialog();
                             pnd.OldProjectName = project.Name;

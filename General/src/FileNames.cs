@@ -8,7 +8,7 @@ namespace General
 
         /// <summary>
         /// Rejects any invalid file-name character and reserved device names, compared
-        /// case-insensitively and only as the whole name.
+        /// case-insensitively with the part before the first dot.
         /// </summary>
         public static bool IsCorrectName(string name)
         {
@@ -25,8 +25,7 @@ namespace General
             {
                 foreach (string s in r)
                 {
-                    // "con.txt" is not rejected, since only an exact match counts.
-                    if (name.ToLower() == s)
+                    if (name.Split('.')[0].ToLower() == s)
                         nice = false;
                 }
             }

@@ -36,7 +36,7 @@ public class DialogsTests : IDisposable
         npd.ProjectsPath = dir;
         TextBox text = Field<TextBox>(npd, typeof(ProjectNameForm), "textName");
         Button ok = Field<Button>(npd, typeof(ProjectNameForm), "buttonOK");
-        foreach (string name in new string[] { " ", "con", "a/b", "XP" })
+        foreach (string name in new string[] { " ", "con", "con.txt", "a/b", "XP" })
         {
             text.Text = name;
             Assert.False(ok.Enabled, name);

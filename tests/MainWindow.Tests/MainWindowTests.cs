@@ -19,7 +19,7 @@ public class MainWindowTests : IDisposable
     readonly string dir = Path.Combine(Path.GetTempPath(), "mainwindow-" + Guid.NewGuid().ToString("N"));
     readonly Timer responder = new Timer();
     readonly evdadex_form form;
-    string name = "XP", password;
+    string name = "XP", password, answer = "Yes";
 
     public MainWindowTests()
     {
@@ -29,7 +29,8 @@ public class MainWindowTests : IDisposable
         foreach (string type in new[] { "Application", "Database" })
             File.WriteAllText(Path.Combine(dir, type + "VersionInfo.xml"), "<VersionInfo><CurrentVersion>1.0.0</CurrentVersion><RevisionHistory /><Type>" + type + "Version</Type></VersionInfo>");
         AppDomain.CurrentDomain.SetData("DataDirectory", dir);
-        // A name dialog gets the test's name, a password dialog its password; every other dialog is accepted (Yes/OK).
+        // A name dialog gets the test's name, a password dialog its password (none: Cancel); every other dialog gets the
+        // test's answer, or is accepted (OK).
         responder.Interval = 50;
         responder.Tick += delegate
         {
@@ -39,7 +40,8 @@ public class MainWindowTests : IDisposable
                     ((TextBox)typeof(ProjectNameForm).GetField("textName", Private).GetValue(dialog)).Text = name;
                 foreach (TextBox box in dialog is EnterPasswordDialog ? dialog.Controls.OfType<TextBox>() : new TextBox[0])
                     box.Text = password;
-                (dialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes" || b.Text == "&Yes") ?? (IButtonControl)dialog.AcceptButton)?.PerformClick();
+                (dialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text == answer || b.Text == "&" + answer)
+                    ?? (password == null && dialog is EnterPasswordDialog ? dialog.CancelButton : dialog.AcceptButton))?.PerformClick();
             }
         };
         responder.Start();
@@ -184,6 +186,66 @@ public class MainWindowTests : IDisposable
         Assert.Equal("Copy", Project.Name);
         Assert.Equal(new[] { "Copy.ssp" }, Directory.GetFiles(Path.Combine(Projects, "Copy")).Select(Path.GetFileName));
         Assert.Equal("kept", File.ReadAllText(Path.Combine(Projects, "Copy", "Burn", "note.txt")));
+    }
+
+    [Fact]
+    public void CancelAtTheExportPasswordWritesNoPackage()
+    {
+        NewProject("XP");
+        Get<SettingsClass.Settings>(form, "settings").PasswordProtectExportedProjects = true;
+        Get<SaveFileDialog>(form, "exportProjectDialog").InitialDirectory = dir;
+        Click("exportStripMenuItem");
+        Assert.False(File.Exists(Path.Combine(dir, "XP.ssx")));
+    }
+
+    [Fact]
+    public void ImportRefusesAProjectEntryHoldingAForeignType()
+    {
+        NewProject("XP");
+        Project.TweaksHashTable["foreign"] = new Version(1, 0);
+        Get<SaveFileDialog>(form, "exportProjectDialog").InitialDirectory = dir;
+        Click("exportStripMenuItem");
+        Click("closeToolStripMenuItem");
+
+        name = "Copy";
+        form.OpenFile(Path.Combine(dir, "XP.ssx"));
+        Assert.Null(Project);
+        Assert.False(Directory.Exists(Path.Combine(Projects, "Copy")));
+    }
+
+    [Fact]
+    public void AForeignProjectFileLeavesTheProjectOpenAndADamagedOneIsReported()
+    {
+        NewProject("XP");
+        Project.SaveToFile(Path.Combine(dir, "XP.ssp"));
+        form.OpenFile(Path.Combine(dir, "XP.ssp"));
+        Assert.Equal("XP", Project.Name);
+
+        Directory.CreateDirectory(Path.Combine(Projects, "Bad"));
+        File.WriteAllText(Path.Combine(Projects, "Bad", "Bad.ssp"), "damaged");
+        form.OpenFile(Path.Combine(Projects, "Bad", "Bad.ssp"));
+        Assert.Null(Project);
+        Assert.True(Get<Timer>(form, "timerAutosave").Enabled);
+        Assert.True(Get<Panel>(form, "panelWelcome").Visible);
+    }
+
+    [Theory]
+    [InlineData("Yes")]
+    [InlineData("No")]
+    public void TooManyDriversAskAndAFailedFinalizeTurnsAutosaveBackOn(string reply)
+    {
+        NewProjectOnSource();
+        for (int i = 0; i < 678; i++)
+            Project.infDrivers.drivers.Add(new Project.INFDrivers.INFDriver { Folder = "D" + i });
+        // No engine files there: Finalize fails once it has begun.
+        Get<SettingsClass.Settings>(form, "settings").AppFolder = dir;
+        answer = reply;
+
+        CancelEventArgs start = new CancelEventArgs();
+        Call("build_module1_BeforeStart", null, start);
+        Assert.True(start.Cancel);
+        Assert.Equal(reply == "Yes", Directory.Exists(Path.Combine(Projects, "XP", "Burn", "$OEM$", "$Progs")));
+        Assert.True(Get<Timer>(form, "timerAutosave").Enabled);
     }
 
     [Fact]
