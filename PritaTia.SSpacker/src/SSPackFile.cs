@@ -285,8 +285,14 @@ namespace PritaTia.SSpacker
                 if (this.compress && size > 4073741824L)
                     throw new Exception("Can not compress file larger than 4 GB. Turn the compression off.");
                 inputStream = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
-                Add(inputStream, innerFileName, fileInfo.Attributes, fileInfo.LastAccessTime, fileInfo.LastWriteTime, fileInfo.CreationTime);
-                inputStream.Close();
+                try
+                {
+                    Add(inputStream, innerFileName, fileInfo.Attributes, fileInfo.LastAccessTime, fileInfo.LastWriteTime, fileInfo.CreationTime);
+                }
+                finally
+                {
+                    inputStream.Close();
+                }
             }
             else
                 if (Directory.Exists(fileName))
