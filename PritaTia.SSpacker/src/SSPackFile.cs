@@ -781,7 +781,7 @@ namespace PritaTia.SSpacker
                 if (!inputStream.CanRead || !inputStream.CanSeek)
                     throw new Exception("Specified input stream does not support reading or seeking.");
 
-                if (innerFileName.Length > 260)
+                if (innerFileName.Length >= 260)
                     throw new Exception("Inner path and file name can be maximally 260 characters long.");
 
                 // looking if there is a file with a same name

@@ -90,6 +90,20 @@ public class LibrariesTests : IDisposable
     }
 
     [Fact]
+    public void EntryNameOf260CharactersRefusedAnd259RoundTrips()
+    {
+        string file = Path.Combine(dir, "n.ssp");
+        using (SSPackFile pack = new SSPackFile(file))
+        {
+            Exception error = Assert.ThrowsAny<Exception>(() => pack.Add(new MemoryStream(Encoding.UTF8.GetBytes("x")), new string('n', 260)));
+            Assert.Equal("Inner path and file name can be maximally 260 characters long.", error.Message);
+            pack.Add(new MemoryStream(Encoding.UTF8.GetBytes("259")), new string('n', 259));
+        }
+        using (SSPackFile pack = new SSPackFile(file))
+            Assert.Equal("259", Read(pack, new string('n', 259)));
+    }
+
+    [Fact]
     public void TextEntryReplacedAndReadThroughStringPack()
     {
         string file = Path.Combine(dir, "s.ssh");
