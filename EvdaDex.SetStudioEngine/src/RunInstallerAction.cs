@@ -12,7 +12,7 @@ namespace EvdaDex.SetStudioEngine
         {
             // Parent must be a Task; any other parent throws InvalidCastException here.
             Task parentTask = (Task)this.Parent;
-            this.FileName = Path.Combine(parentTask.InstallPath, parentTask.InstallerFileName);
+            this.FileName = Environment.ExpandEnvironmentVariables(Path.Combine(parentTask.InstallPath, parentTask.InstallerFileName));
             base.RunItem();
         }
     }

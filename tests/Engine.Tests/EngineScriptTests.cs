@@ -123,4 +123,24 @@ TryAllActions=true
         Assert.True(script.Groups[0].Tasks.TrueForAll(delegate(Task task) { return task.Executed; }));
         Assert.Contains("<Task Name=\"Stop\" Executed=\"True\" Success=\"False\"", script.GetXmlReport());
     }
+
+    [Fact]
+    public void InstallerRunsFromTheExpandedInstallPath()
+    {
+        Directory.CreateDirectory(Path.Combine(dir, "inst"));
+        File.Copy("/bin/sh", Path.Combine(dir, "inst/setup"));
+        Environment.SetEnvironmentVariable("ENGINE_TEST_DIR", dir);
+        EngineScript script = Load(@"[EngineScript]
+One
+[One]
+Install
+[Install]
+EstimatedTime=1
+InstallPath=%ENGINE_TEST_DIR%/inst
+InstallerFileName=setup
+#<runInstaller arguments='-c ""pwd > ran.txt""' longTimeOut=""30""/>");
+
+        Assert.True(script.Run());
+        Assert.Equal(Path.Combine(dir, "inst"), File.ReadAllText(Path.Combine(dir, "inst/ran.txt")).Trim());
+    }
 }
