@@ -2357,8 +2357,7 @@ namespace EvdaDex
         private void checkBoxSlideTooltips_CheckedChanged(object sender, EventArgs e)
         {
             Database.Registry reg = database.configRegistry.FindByID(((CheckBox)sender).Tag.ToString());
-            // As with the underline setting, the bit written is the inverse of the check state.
-            project.configRegistryFile.ProcessBitBastard("BB" + reg.BbIndex, reg.CypherIndex, reg.PropertyIndex, reg.OriginalReg, !((CheckBox)sender).Checked);
+            project.configRegistryFile.ProcessBitBastard("BB" + reg.BbIndex, reg.CypherIndex, reg.PropertyIndex, reg.OriginalReg, ((CheckBox)sender).Checked);
         }
 
         private void labelSpec10_Click(object sender, EventArgs e)

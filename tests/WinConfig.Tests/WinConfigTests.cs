@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Database;
 using EvdaDex;
@@ -130,6 +131,17 @@ public class WinConfigTests : IDisposable
         LoadAgain();
 
         Assert.Contains(database.configRegistry.FindByID("76c").TrueReg.TrimEnd(), WinconfigReg());
+    }
+
+    [Fact]
+    public void BestAppearanceTurnsTooltipAnimationOn()
+    {
+        Find<RadioButton>(module, "202b").Checked = true;
+        Find<RadioButton>(module, "202a").Checked = true;
+
+        Registry reg = database.configRegistry.FindByID("205");
+        string[] mask = Regex.Match(WinconfigReg(), "\"UserPreferencesMask\"=hex:([0-9a-f,]+)").Groups[1].Value.Split(',');
+        Assert.NotEqual(0, Convert.ToInt32(mask[reg.CypherIndex], 16) & (1 << reg.PropertyIndex));
     }
 
     [Fact]
