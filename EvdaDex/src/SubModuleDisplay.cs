@@ -2216,8 +2216,12 @@ namespace EvdaDex
                     {
                         System.IO.Directory.CreateDirectory(settings.ProjectFolder + "\\" + project.Name + "\\Burn\\$OEM$\\$$\\System32\\");
                     }
-                    // An existing screensaver with the same name is overwritten. Its size is still
-                    // added to the total again.
+                    // An existing screensaver with the same name is overwritten, so its size is
+                    // taken off the total first.
+                    if (System.IO.File.Exists(settings.ProjectFolder + "\\" + project.Name + "\\Burn\\$OEM$\\$$\\System32\\" + System.IO.Path.GetFileName(filename)))
+                    {
+                        project.miscFiles.SizeAddedScreensavers -= new System.IO.FileInfo(settings.ProjectFolder + "\\" + project.Name + "\\Burn\\$OEM$\\$$\\System32\\" + System.IO.Path.GetFileName(filename)).Length;
+                    }
                     System.IO.File.Copy(filename, settings.ProjectFolder + "\\" + project.Name + "\\Burn\\$OEM$\\$$\\System32\\" + System.IO.Path.GetFileName(filename), true);
                     System.IO.FileInfo progInfo = new System.IO.FileInfo(settings.ProjectFolder + "\\" + project.Name + "\\Burn\\$OEM$\\$$\\System32\\" + System.IO.Path.GetFileName(filename));
                     project.miscFiles.SizeAddedScreensavers += progInfo.Length;
