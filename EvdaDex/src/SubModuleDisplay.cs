@@ -2059,6 +2059,11 @@ namespace EvdaDex
                 int errors = 0;
                 foreach (string filename in openWallpaperDialog.FileNames)
                 {
+                    // LoadWallpapers lists only .jpg and .bmp files, so any other file is skipped.
+                    if (System.IO.Path.GetExtension(filename).ToLower() != ".jpg" && System.IO.Path.GetExtension(filename).ToLower() != ".bmp")
+                    {
+                        continue;
+                    }
                     if (!System.IO.Directory.Exists(settings.ProjectFolder + "\\" + project.Name + "\\Burn\\$OEM$\\$$\\Web\\"))
                     {
                         System.IO.Directory.CreateDirectory(settings.ProjectFolder + "\\" + project.Name + "\\Burn\\$OEM$\\$$\\Web\\");

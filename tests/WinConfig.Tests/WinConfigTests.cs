@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Database;
@@ -142,6 +144,25 @@ public class WinConfigTests : IDisposable
         Registry reg = database.configRegistry.FindByID("205");
         string[] mask = Regex.Match(WinconfigReg(), "\"UserPreferencesMask\"=hex:([0-9a-f,]+)").Groups[1].Value.Split(',');
         Assert.NotEqual(0, Convert.ToInt32(mask[reg.CypherIndex], 16) & (1 << reg.PropertyIndex));
+    }
+
+    [Fact]
+    public void APngWallpaperIsLeftOutOfTheList()
+    {
+        string png = Path.Combine(dir, "Wall.png");
+        new System.Drawing.Bitmap(70, 70).Save(png, System.Drawing.Imaging.ImageFormat.Png);
+        Control display = module.Controls.Find("SubModuleDisplay", true)[0];
+        ((OpenFileDialog)display.GetType().GetField("openWallpaperDialog", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(display)).FileName = png;
+        ListView wallpapers = (ListView)display.Controls.Find("listViewWallpapers", true)[0];
+        int count = wallpapers.Items.Count;
+        using (Timer ok = new Timer { Interval = 50 })
+        {
+            ok.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToArray()) f.AcceptButton.PerformClick(); };
+            ok.Start();
+            display.GetType().GetMethod("buttonBrowseWallpaper_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(display, new object[] { null, EventArgs.Empty });
+        }
+
+        Assert.Equal(count, wallpapers.Items.Count);
     }
 
     [Fact]
