@@ -393,7 +393,7 @@ namespace EvdaDex
             InitializeComponent();
 
             comboBoxUpdates1.SelectedIndex = 0;
-            comboBoxUpdates2.SelectedIndex = 23;
+            comboBoxUpdates2.SelectedIndex = 3;
             initialized = true;
         }
 

@@ -108,6 +108,13 @@ public class WinConfigTests : IDisposable
     }
 
     [Fact]
+    public void ANewWindowsUpdatePageShowsTheHourWindowsUses()
+    {
+        LoadAgain();
+        Assert.Equal("3:00 AM", Find<ComboBox>(module, "S66").Text);
+    }
+
+    [Fact]
     public void ExplorerToolbarsComeBackIntoWinconfigRegAfterTheProjectIsLoadedAgain()
     {
         // Links ticked as a click sets it; Standard buttons and Address bar are ticked already.
