@@ -2258,6 +2258,7 @@ namespace EvdaDex
 							foreach (StandaloneBackupItem item in restoreItems.Keys)
 							{
 								bool ok = false;
+								bool entered = false;
 								skipItem = false;
 								do
 								{
@@ -2267,7 +2268,7 @@ namespace EvdaDex
 										{
 											itemExtractPath = Path.GetFullPath(item.ExtractPath);
 										}
-										else
+										else if (!entered)
 										{
 											itemExtractPath = Path.Combine(Path.GetFullPath(rootExtractPath), Path.GetFullPath(item.ExtractPath).TrimStart(Path.DirectorySeparatorChar).Replace(":", ""));
 										}
@@ -2299,6 +2300,7 @@ namespace EvdaDex
 													if (enterPathDialog.DialogResult == DialogResult.OK)
 													{
 														itemExtractPath = enterPathDialog.Path;
+														entered = true;
 														if (toOriginalFolders)
 														{
 															item.ExtractPath = itemExtractPath;

@@ -21,13 +21,15 @@ namespace Tools.Tests
         readonly Form host = new Form();
         readonly List<string> messages = new List<string>();
         readonly System.Windows.Forms.Timer responder = new System.Windows.Forms.Timer();
-        string password;
+        string password, otherFolder;
+        int badFolders;
 
         public ToolsTests()
         {
             Directory.CreateDirectory(dir);
             // Answers the modal dialogs the screens open: file and folder dialogs keep the path set
-            // beforehand, a password dialog gets the test's password, the restore question is answered No.
+            // beforehand, a password dialog gets the test's password, the restore question is answered No,
+            // a folder that cannot be created gets "Other folder..." (otherFolder) once, then Abort.
             responder.Interval = 50;
             responder.Tick += delegate
             {
@@ -41,9 +43,13 @@ namespace Tools.Tests
                     if (form is EnterPasswordDialog)
                         foreach (TextBox box in form.Controls.OfType<TextBox>())
                             box.Text = password;
+                    if (form is EnterPathDialog)
+                        ((EnterPathDialog)form).Path = otherFolder;
                     Button no = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "No");
                     if (text.Contains(LocalizationManager.GetString("restoreToOriginal")))
                         no.PerformClick();
+                    else if (form is BadExtractFolderDialog)
+                        form.Controls.OfType<Button>().First(b => b.Text == (badFolders++ == 0 ? "Other folder..." : "Abort")).PerformClick();
                     else
                         form.AcceptButton.PerformClick();
                 }
@@ -119,6 +125,32 @@ namespace Tools.Tests
             Assert.Equal(new[] { Path.Combine("/sub", "b.txt"), Path.Combine("/sub", "deep", "c.bin") }.Select(f => f.Replace('/', Path.DirectorySeparatorChar)), files);
             foreach (string file in files)
                 Assert.Equal(File.ReadAllBytes(data + file), File.ReadAllBytes(restored + file));
+        }
+
+        [Fact]
+        public void RestoreUnderAnotherRootGoesIntoTheOtherFolderEnteredWhenItsOwnCannotBeCreated()
+        {
+            string data = Path.Combine(dir, "src", "data"), archive = Path.Combine(dir, "backup.ssb"), root = Path.Combine(dir, "root");
+            Directory.CreateDirectory(data);
+            File.WriteAllText(Path.Combine(data, "a.txt"), "a");
+            // A file where the item's folder under the root would begin.
+            Directory.CreateDirectory(root);
+            File.WriteAllText(Path.Combine(root, data.Split(Path.DirectorySeparatorChar)[1]), "");
+            otherFolder = Path.Combine(dir, "other");
+
+            BackupModule module = new BackupModule();
+            module.Mode = BackupModule.ModuleMode.ProjectNotOpened;
+            module.Settings = new SettingsClass.Settings();
+            Show(module);
+            module.Settings.PathBackupAddFileDir = data;
+            Field<Button>(module, "standaloneAddDirButton").PerformClick();
+            Field<SaveFileDialog>(module, "backupToArchiveDialog").FileName = archive;
+            Field<Button>(module, "backupButton").PerformClick();
+            module.LoadArchive(archive);
+            Field<FolderBrowserDialog>(module, "selectRootDialog").SelectedPath = root;
+            Field<Button>(module, "restoreButton").PerformClick();
+
+            Assert.Equal("a", File.ReadAllText(Path.Combine(otherFolder, "data", "a.txt")));
         }
 
         [Fact]
