@@ -42,7 +42,7 @@ namespace EvdaDex
 		private static extern bool DestroyIcon(IntPtr handle);
 
 		[DllImport("user32.dll")]
-		private static extern uint SendMessage(IntPtr hWnd, uint Msg, uint wParam, uint lParam);
+		private static extern IntPtr SendMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
 
 		/// <summary>
 		/// Contains information about a file object. 
@@ -1596,8 +1596,8 @@ namespace EvdaDex
 
 		private void SetImageLists()
 		{
-			SendMessage(inProjectItemsTree.Handle, TVM_SETIMAGELIST, (uint) 0, (uint) GetSystemImageListHandle(IconSize.Small).ToInt32());
-			SendMessage(standaloneItemsTree.Handle, TVM_SETIMAGELIST, (uint) 0, (uint) GetSystemImageListHandle(IconSize.Small).ToInt32());
+			SendMessage(inProjectItemsTree.Handle, TVM_SETIMAGELIST, IntPtr.Zero, GetSystemImageListHandle(IconSize.Small));
+			SendMessage(standaloneItemsTree.Handle, TVM_SETIMAGELIST, IntPtr.Zero, GetSystemImageListHandle(IconSize.Small));
 
 			inProjectItemsTree.InitializeStateList();
 			standaloneItemsTree.InitializeStateList();
