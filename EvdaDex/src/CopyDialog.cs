@@ -677,9 +677,8 @@ namespace EvdaDex
         /// </summary>
         private void copyWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Only a clean run turns this into OK. Assigning DialogResult ends the modal loop, so
-            // ShowDialog can return to the caller while deleteWorker is still removing files.
-            DialogResult = DialogResult.Cancel;
+            // Only a clean run turns this into OK. A failed or cancelled run ends with Cancel once
+            // deleteWorker has removed the copied files.
             //Error
             if (e.Error != null)
                 MessageBox.Show(LocalizationManager.GetString("dCopy_ActionFailedWithError", action, e.Error.Message), LocalizationManager.GetString("GeneralErrorTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -694,7 +693,7 @@ namespace EvdaDex
                 DialogResult = DialogResult.OK;
 
             //If error occured or if cancelled delete copied files
-            if (DialogResult == DialogResult.Cancel)
+            if (DialogResult != DialogResult.OK)
             {
                 deleteWorker.RunWorkerAsync();
             }
@@ -816,6 +815,7 @@ namespace EvdaDex
             // Display error
             if (e.Error != null)
                 MessageBox.Show(LocalizationManager.GetString("dCopy_DeleteFailed", e.Error.Message), LocalizationManager.GetString("GeneralErrorTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            DialogResult = DialogResult.Cancel;
         }
 
         /// <summary>
@@ -823,8 +823,8 @@ namespace EvdaDex
         /// </summary>
         private void CopyDialog_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is not blocked. Cancellation is only requested, and the workers finish on
-            // their own.
+            // Closing is blocked while a worker runs. Cancellation is requested, and the dialog
+            // ends with Cancel once the workers have finished.
             if (infoWorker.IsBusy || copyWorker.IsBusy)
             {
                 cancelPressed = true;
@@ -833,6 +833,7 @@ namespace EvdaDex
                 if (copyWorker.IsBusy)
                     copyWorker.CancelAsync();
             }
+            e.Cancel = infoWorker.IsBusy || copyWorker.IsBusy || deleteWorker.IsBusy;
         }
     }
 }

@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using DiscUtils.Iso9660;
 using EvdaDex;
@@ -19,7 +20,8 @@ public class MainWindowTests : IDisposable
     readonly string dir = Path.Combine(Path.GetTempPath(), "mainwindow-" + Guid.NewGuid().ToString("N"));
     readonly Timer responder = new Timer();
     readonly evdadex_form form;
-    string name = "XP", password, answer = "Yes";
+    string name = "XP", password, pipe, answer = "Yes";
+    CopyDialog copy;
 
     public MainWindowTests()
     {
@@ -29,8 +31,8 @@ public class MainWindowTests : IDisposable
         foreach (string type in new[] { "Application", "Database" })
             File.WriteAllText(Path.Combine(dir, type + "VersionInfo.xml"), "<VersionInfo><CurrentVersion>1.0.0</CurrentVersion><RevisionHistory /><Type>" + type + "Version</Type></VersionInfo>");
         AppDomain.CurrentDomain.SetData("DataDirectory", dir);
-        // A name dialog gets the test's name, a password dialog its password (none: Cancel); every other dialog gets the
-        // test's answer, or is accepted (OK).
+        // A name dialog gets the test's name, a password dialog its password (none: Cancel), a copy reading the pipe is
+        // cancelled; every other dialog gets the test's answer, or is accepted (OK).
         responder.Interval = 50;
         responder.Tick += delegate
         {
@@ -40,6 +42,14 @@ public class MainWindowTests : IDisposable
                     ((TextBox)typeof(ProjectNameForm).GetField("textName", Private).GetValue(dialog)).Text = name;
                 foreach (TextBox box in dialog is EnterPasswordDialog ? dialog.Controls.OfType<TextBox>() : new TextBox[0])
                     box.Text = password;
+                if (dialog is CopyDialog && pipe != null && Get<string>(dialog, "copiedName") == pipe)
+                {
+                    copy = (CopyDialog)dialog;
+                    Get<Button>(dialog, "buttonCancel").PerformClick();
+                    // Opened so that the copy goes on and sees the cancel.
+                    new FileStream(pipe, FileMode.Open, FileAccess.Write).Dispose();
+                    pipe = null;
+                }
                 (dialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text == answer || b.Text == "&" + answer)
                     ?? (password == null && dialog is EnterPasswordDialog ? dialog.CancelButton : dialog.AcceptButton))?.PerformClick();
             }
@@ -273,6 +283,28 @@ public class MainWindowTests : IDisposable
         Click("openFromCDToolStripMenuItem");
         Assert.Equal("Disc", Project.Name);
         Assert.Equal("read me", File.ReadAllText(Path.Combine(Projects, "Disc", "Burn", "readme.txt")));
+    }
+
+    [DllImport("libc")]
+    static extern int mkfifo(string path, int mode);
+
+    [Fact]
+    public void ImportFromAFolderCancelledMidCopyReturnsOnceItsFilesAreRemoved()
+    {
+        NewProject("XP");
+        Click("closeToolStripMenuItem");
+        string cd = Path.Combine(dir, "cd");
+        Directory.CreateDirectory(cd);
+        File.Copy(Path.Combine(Projects, "XP", "XP.ssp"), Path.Combine(cd, "project.ssp"));
+        // A named pipe: its copy waits until the responder has pressed Cancel.
+        pipe = Path.Combine(cd, "pipe");
+        Assert.Equal(0, mkfifo(pipe, 420));
+        Get<FolderBrowserDialog>(form, "folderBrowserDialog1").SelectedPath = cd;
+
+        name = "Disc";
+        Click("openFromCDToolStripMenuItem");
+        Assert.Null(Project);
+        Assert.False(Get<BackgroundWorker>(copy, "deleteWorker").IsBusy);
     }
 
     [Fact]
