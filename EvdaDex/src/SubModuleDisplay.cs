@@ -2184,11 +2184,11 @@ namespace EvdaDex
                     screenList.Add(disName);
                 }
             }
-            // Bubble sort on display names. The screensavers list swaps in step with screenList,
+            // Bubble sort on display names below "None". The screensavers list swaps in step with screenList,
             // so a position in the list box keeps pointing at the matching file path.
             for (int i = 0; i < screenList.Count; i++)
             {
-                for (int j = 0; j < screenList.Count - 1; j++)
+                for (int j = 1; j < screenList.Count - 1; j++)
                 {
                     if (string.Compare(screenList[j], screenList[j + 1]) > 0)
                     {
@@ -2233,7 +2233,7 @@ namespace EvdaDex
                     LoadScreensavers();
                     listBoxScreensavers.SelectedItems.Clear();
                     // Selects the new file by full path, because sorting may have moved it.
-                    listBoxScreensavers.SelectedIndex = screensavers.IndexOf(settings.ProjectFolder + "\\" + project.Name + "\\Burn\\$OEM$\\$$\\System32\\" + System.IO.Path.GetFileName(filename));
+                    listBoxScreensavers.SelectedIndex = screensavers.IndexOf(System.IO.Path.Combine(settings.ProjectFolder + "\\" + project.Name + "\\Burn\\$OEM$\\$$\\System32", System.IO.Path.GetFileName(filename)));
                     errors++;
                 }
             }

@@ -143,6 +143,23 @@ public class WinConfigTests : IDisposable
     }
 
     [Fact]
+    public void AnAddedScreensaverNamedBeforeNoneIsPickedAndWritten()
+    {
+        string scr = Path.Combine(dir, "(Aurora).scr");
+        File.WriteAllText(scr, "");
+        Control display = module.Controls.Find("SubModuleDisplay", true)[0];
+        ((OpenFileDialog)display.GetType().GetField("openScreensaverDialog", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(display)).FileName = scr;
+        using (Timer ok = new Timer { Interval = 50 })
+        {
+            ok.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToArray()) f.AcceptButton.PerformClick(); };
+            ok.Start();
+            display.GetType().GetMethod("buttonAddScreensaver_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(display, new object[] { null, EventArgs.Empty });
+        }
+
+        Assert.Contains("(Aurora).scr", WinconfigReg());
+    }
+
+    [Fact]
     public void BestAppearanceTurnsTooltipAnimationOn()
     {
         Find<RadioButton>(module, "202b").Checked = true;
