@@ -113,7 +113,7 @@ namespace General
 
                 if (s[i] == ';' && !quot)
                 {
-                    return s.Remove(i);
+                    return s.Remove(i).TrimEnd();
                 }
             }
 
@@ -207,7 +207,7 @@ namespace General
                             if (s != "" && s[0] != ';')
                                 files.Add(dir + s.ToLower());
                         }
-                    } while (s != null && (s == "" || s[0] != '[')); //Пока не конец или не закончится секция
+                    } while (s != null && (s == "" || s[0] != '[' || s.ToLower().StartsWith("[sourcedisksfiles"))); //Пока не конец или не закончится секция
                 }
             }
 

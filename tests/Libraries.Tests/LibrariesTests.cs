@@ -162,10 +162,11 @@ public class LibrariesTests : IDisposable
     public void InfReadWhenModelSectionIsLast()
     {
         string inf = Path.Combine(dir, "net.inf");
-        File.WriteAllText(inf, "[Version]\r\nSignature=\"$Windows NT$\"\r\nClass=Net\r\nDriverVer=07/01/2006,8.4.21.0\r\n" +
-            "[Strings]\r\nV = \"Intel\"\r\nE100.DeviceDesc = \"Intel(R) PRO/100\"\r\n[SourceDisksFiles]\r\ne100b325.sys = 1\r\n" +
+        File.WriteAllText(inf, "[Version]\r\nSignature=\"$Windows NT$\"\r\nClass=Net ; adapters\r\nDriverVer=07/01/2006,8.4.21.0\r\n" +
+            "[Strings]\r\nV = \"Intel\" ; maker\r\nE100.DeviceDesc = \"Intel(R) PRO/100\"\r\n[SourceDisksFiles]\r\ne100b325.sys = 1\r\n[SourceDisksFiles.x86]\r\ne100b.din = 1\r\n" +
             "[Manufacturer]\r\n%V% = Intel, NTx86\r\n[Intel.NTx86]\r\n%E100.DeviceDesc% = E100.ndi, PCI\\VEN_8086&DEV_1229\r\n");
         File.WriteAllText(Path.Combine(dir, "e100b325.sys"), "");
+        File.WriteAllText(Path.Combine(dir, "e100b.din"), "");
         InfExtractor extractor = new InfExtractor();
         extractor.ExtractFrom(inf);
         Assert.Equal("Net", extractor.DriverClass);
@@ -173,6 +174,7 @@ public class LibrariesTests : IDisposable
         Assert.Equal("Intel", extractor.GetManufacturer());
         Assert.Equal("Intel(R) PRO/100", extractor.GetDriver());
         Assert.Contains(Path.Combine(dir, "e100b325.sys").ToLower(), extractor.Files);
+        Assert.Contains(Path.Combine(dir, "e100b.din").ToLower(), extractor.Files);
         Assert.True(extractor.AllFilesExist());
     }
 
