@@ -560,6 +560,11 @@ namespace EvdaDex
 				if (MessageBox.Show(string.Format(LocalizationManager.GetString("DeleteBackupItem"), Text), LocalizationManager.GetString("DeleteBackupItemTitle"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 				{
 					Remove();
+					if (parent.standaloneItemsTree.SelectedNode == null)
+					{
+						parent.removeStandaloneButton.Enabled = false;
+						parent.configureStandaloneButton.Enabled = false;
+					}
 				}
 			}
 

@@ -154,6 +154,26 @@ namespace Tools.Tests
         }
 
         [Fact]
+        public void DeleteKeyAfterTheLastStandaloneItemIsRemovedDoesNothing()
+        {
+            string data = Path.Combine(dir, "data");
+            Directory.CreateDirectory(data);
+            BackupModule module = new BackupModule();
+            module.Mode = BackupModule.ModuleMode.ProjectNotOpened;
+            module.Settings = new SettingsClass.Settings();
+            Show(module);
+            module.Settings.PathBackupAddFileDir = data;
+            Field<Button>(module, "standaloneAddDirButton").PerformClick();
+            TreeView tree = Field<TreeView>(module, "standaloneItemsTree");
+            tree.SelectedNode = tree.Nodes[0];
+            Field<Button>(module, "removeStandaloneButton").PerformClick();
+            Assert.Empty(tree.Nodes);
+
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { new KeyEventArgs(Keys.Delete) });
+            Assert.False(Field<Button>(module, "removeStandaloneButton").Enabled);
+        }
+
+        [Fact]
         public void DriverPackMadeOnScreenReopensWithItsDriver()
         {
             string driver = Path.Combine(dir, "drv"), pack = Path.Combine(dir, "net.ssd");
