@@ -605,7 +605,10 @@ namespace PritaTia.SSpacker
 
                     try
                     {
-                        if (extractStream.Read(buffer, 0, read) != read)
+                        int got = 0, n;
+                        while (got < read && (n = extractStream.Read(buffer, got, read - got)) > 0)
+                            got += n;
+                        if (got != read)
                             throw new Exception("Archive is corrupted.");
                     }
                     catch (CryptographicException e) // password was wrong
