@@ -123,7 +123,7 @@ namespace EvdaDex.SetStudioEngineApplication {
                                 try {
                                     FileSecurity fs = File.GetAccessControl(reportViewerShortCutStarup);
                                     fs.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier("S-1-1-0"),
-                                                                                FileSystemRights.FullControl, AccessControlType.Allow));
+                                                                                FileSystemRights.ReadAndExecute, AccessControlType.Allow));
                                     File.SetAccessControl(reportViewerShortCutStarup, fs);
                                 }
                                 catch (PlatformNotSupportedException) {
