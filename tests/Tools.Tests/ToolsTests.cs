@@ -79,6 +79,18 @@ namespace Tools.Tests
             return module;
         }
 
+        // The Data Preserver tool as the main window shows it, with the folder data added as a standalone item.
+        BackupModule DataPreserverWith(string data)
+        {
+            BackupModule module = new BackupModule();
+            module.Mode = BackupModule.ModuleMode.ProjectNotOpened;
+            module.Settings = new SettingsClass.Settings();
+            Show(module);
+            module.Settings.PathBackupAddFileDir = data;
+            Field<Button>(module, "standaloneAddDirButton").PerformClick();
+            return module;
+        }
+
         static void Press(TreeView tree, TreeNode node)
         {
             // A user's space key on the selected node: the tree view checks it with TreeViewAction.ByKeyboard.
@@ -100,12 +112,7 @@ namespace Tools.Tests
             string archive = Path.Combine(dir, "backup.ssb"), empty = Path.Combine(dir, "empty");
             Directory.CreateDirectory(empty);
 
-            BackupModule module = new BackupModule();
-            module.Mode = BackupModule.ModuleMode.ProjectNotOpened;
-            module.Settings = new SettingsClass.Settings();
-            Show(module);
-            module.Settings.PathBackupAddFileDir = data;
-            Field<Button>(module, "standaloneAddDirButton").PerformClick();
+            BackupModule module = DataPreserverWith(data);
             TreeView tree = Field<TreeView>(module, "standaloneItemsTree");
             TreeNode item = tree.Nodes.Cast<TreeNode>().Single();
             Press(tree, item);
@@ -138,12 +145,7 @@ namespace Tools.Tests
             File.WriteAllText(Path.Combine(root, data.Split(Path.DirectorySeparatorChar)[1]), "");
             otherFolder = Path.Combine(dir, "other");
 
-            BackupModule module = new BackupModule();
-            module.Mode = BackupModule.ModuleMode.ProjectNotOpened;
-            module.Settings = new SettingsClass.Settings();
-            Show(module);
-            module.Settings.PathBackupAddFileDir = data;
-            Field<Button>(module, "standaloneAddDirButton").PerformClick();
+            BackupModule module = DataPreserverWith(data);
             Field<SaveFileDialog>(module, "backupToArchiveDialog").FileName = archive;
             Field<Button>(module, "backupButton").PerformClick();
             module.LoadArchive(archive);
@@ -158,12 +160,7 @@ namespace Tools.Tests
         {
             string data = Path.Combine(dir, "data");
             Directory.CreateDirectory(data);
-            BackupModule module = new BackupModule();
-            module.Mode = BackupModule.ModuleMode.ProjectNotOpened;
-            module.Settings = new SettingsClass.Settings();
-            Show(module);
-            module.Settings.PathBackupAddFileDir = data;
-            Field<Button>(module, "standaloneAddDirButton").PerformClick();
+            BackupModule module = DataPreserverWith(data);
             TreeView tree = Field<TreeView>(module, "standaloneItemsTree");
             tree.SelectedNode = tree.Nodes[0];
             Field<Button>(module, "removeStandaloneButton").PerformClick();
